@@ -1,0 +1,6 @@
+namespace AudioConversion
+{
+	internal class ConverterBootstrap
+	{
+	}
+}

@@ -1,0 +1,161 @@
+using NAudio.Wave;
+using System;
+using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace SelsaRa.Services
+{
+    /// <summary>
+    /// Plays in-memory WAV data through NAudio, either once with completion tracking or looping
+    /// until stopped.
+    /// </summary>
+    public class AudioPlayer
+    {
+            private Views.ProHunts ProHunsInstance;
+            private IWavePlayer wavePlayer;
+            private WaveStream audioFileReader;
+
+
+            public AudioPlayer(Views.ProHunts ph)
+            {
+                ProHunsInstance = ph;
+            }
+            #region Sound Pack Audio Player Functions
+
+            /// <summary>
+            /// Looping playback has no PlaybackStopped handler or progress monitor, so it runs
+            /// until StopAudio is called.
+            /// </summary>
+            public void PlayAudioFromMemoryStreamWithLooping(MemoryStream audioStream)
+            {
+                // Reset the MemoryStream position to the beginning
+                audioStream.Position = 0;
+
+                // Create a NAudio.Wave.WaveFileReader from the MemoryStream
+                audioFileReader = new WaveFileReader(audioStream);
+
+                // Create a NAudio.Wave.WaveChannel32 and initialize it
+                var waveChannel = new WaveChannel32(new LoopStream(audioFileReader));
+                // Replaces the fields without stopping earlier playback; call StopAudio first or
+                // the previous player keeps running unreferenced.
+                wavePlayer = new WaveOutEvent();
+                wavePlayer.Init(waveChannel);
+
+                // Start playback
+                wavePlayer.Play();
+            }
+
+
+            public void PlayAudioFromMemoryStream(MemoryStream audioStream)
+            {
+                // Reset the MemoryStream position to the beginning
+                audioStream.Position = 0;
+
+                // Create a NAudio.Wave.WaveFileReader from the MemoryStream
+                audioFileReader = new WaveFileReader(audioStream);
+
+                // Create a NAudio.Wave.WaveChannel32 and initialize it
+                var waveChannel = new WaveChannel32(audioFileReader);
+
+                wavePlayer = new WaveOutEvent();
+                // Subscribed before Init and Play so a stop raised during start-up is not missed.
+                wavePlayer.PlaybackStopped += WavePlayer_PlaybackStopped;
+                wavePlayer.Init(waveChannel);
+
+                // Start playback
+                wavePlayer.Play();
+
+                // Polls on a worker thread because the handler below can also be reached from
+                // position reaching the end.
+                MonitorWaveStreamProgress();
+            }
+
+            private void MonitorWaveStreamProgress()
+            {
+                Task.Run(() => CheckForPlaybackCompletion());
+            }
+
+
+            public void StopAudio()
+            {
+                // Stop comes before disposal so the output device stops pulling from the reader
+                // before it is closed.
+                wavePlayer?.Stop();
+                if (audioFileReader != null)
+                {
+                    audioFileReader.Dispose();
+                    audioFileReader = null;
+                }
+                if (wavePlayer != null)
+                {
+                    wavePlayer.Dispose();
+                    wavePlayer = null;
+                }
+            }
+
+            public void PauseAudio()
+            {
+                wavePlayer?.Pause();
+            }
+
+            public void ResumeAudio()
+            {
+                wavePlayer?.Play();
+            }
+
+            /// <summary>
+            /// May run on a playback or pool thread, hence the InvokeRequired check before touching
+            /// the form.
+            /// </summary>
+            private void WavePlayer_PlaybackStopped(object sender, StoppedEventArgs e)
+            {
+
+                // I discovered that sometimes the playbackStopped initializes before audio has finished?
+
+                Thread.Sleep(1000);
+
+                // On a background thread only the timer and button are reset; the playing check
+                // and stream cleanup run only on the UI thread.
+                if (ProHunsInstance.InvokeRequired)
+                {
+                    ProHunsInstance.Invoke(new Action(ProHunsInstance.playbackTimer.Stop));
+                    ProHunsInstance.Invoke(new Action(ProHunsInstance.EnablePlayButton));
+                }
+                else
+                {
+                    if (ProHunsInstance.IsRegularSoundPlaying())
+                    {
+                        ProHunsInstance.playbackTimer.Stop();
+                        ProHunsInstance.EnablePlayButton();
+                        ProHunsInstance.TestNukeAudioStream();
+                    }
+                }
+            }
+
+        private void CheckForPlaybackCompletion()
+        {
+            try
+            {
+                // Exits when playback leaves Playing, so a pause ends the monitoring and resuming
+                // does not restart it.
+                while (wavePlayer.PlaybackState == PlaybackState.Playing)
+                {
+                    // Reaching the end of the reader triggers the stop handling here as well as
+                    // from the player's own event.
+                    if (audioFileReader.Position >= audioFileReader.Length)
+                    {
+                        WavePlayer_PlaybackStopped(this, new StoppedEventArgs());
+                        break;
+                    }
+                    Thread.Sleep(100);
+                }
+            }
+            catch (Exception ex)
+            {
+                Globals.FPLOG.Error("Audio Global Exception: " + ex.Message);
+            }
+        }
+        #endregion
+    }
+}
