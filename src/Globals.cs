@@ -1,6 +1,7 @@
 using Serilog;
 using System;
 using SelsaRa;
+namespace SelsaRa;
 
 public static class Globals
 {
@@ -20,6 +21,11 @@ public static class Globals
 	public static decimal CURRENT_VERSION = 3.24M;
 	public static int _totalFiles = 0;
 	public static int _currentFile = 0;
+
+	// Addresses of the update check, from the program's settings
+	public static string TEST_INTERNET_ACCESS_ADDR = System.Configuration.ConfigurationManager.AppSettings["InternetTestAddress"];
+	public static string VERSION_API_ENDPOINT = System.Configuration.ConfigurationManager.AppSettings["ServiceUrl"] + "api/version";
+	public static string Font = "Calibri";
 
 	// Some constants
 	public static string _homeDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + GPP_STRINGS.GLOBALS_FOLDER_PREFIX;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Windows;
+using System.Windows.Forms;
 
 namespace AudioConversion
 {
@@ -41,7 +41,7 @@ namespace AudioConversion
                 }
 
             // The user sees this message only when all four locations have failed.
-            MessageBox.Show(ResourceText.Resources2.GetTempFolderError(), ResourceText.Resources2.GetError0(), MessageBoxButton.OK, MessageBoxImage.Error);
+            MessageBox.Show(ResourceText.Resources2.GetTempFolderError(), ResourceText.Resources2.GetError0(), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             return null;
         }

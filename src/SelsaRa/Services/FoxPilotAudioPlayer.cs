@@ -1,4 +1,4 @@
-using SelsaRa.Globals;
+using SelsaRa.Views;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -1,4 +1,3 @@
-using SelsaRa.Globals;
 namespace SelsaRa.Views
 {
     partial class CheckForUpdate

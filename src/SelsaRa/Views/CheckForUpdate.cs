@@ -1,4 +1,3 @@
-using SelsaRa.Globals;
 using SelsaRa.Services;
 using System;
 using System.Net.Http;
@@ -31,7 +30,7 @@ namespace SelsaRa.Views
         {
             InitializeComponent();
 
-            current_version_value.Text = Language.CURRENT_VERSION + Globals.Globals.CURRENT_VERSION.ToString();
+            current_version_value.Text = Language.CURRENT_VERSION + Globals.CURRENT_VERSION.ToString();
 
         }
         /// <summary>
@@ -50,7 +49,7 @@ namespace SelsaRa.Views
             check_for_update_button.Enabled = false;
             update_result_label.Text = Language.CHECKING_FOR_UPDATE;
             
-            var get_version = await GetVersionFromApi(Globals.Globals.VERSION_API_ENDPOINT);
+            var get_version = await GetVersionFromApi(Globals.VERSION_API_ENDPOINT);
             var extracted_version = ExtractVersionFromJson(get_version);
 
             // A null here means the request or the parse has already shown its own message box.
@@ -63,13 +62,13 @@ namespace SelsaRa.Views
             
             // Plain numeric comparison. For example, a remote 12 against a local 11 reports an
             // update. An equal or lower value reports up to date.
-            if (extracted_version.Value > Globals.Globals.CURRENT_VERSION)
+            if (extracted_version.Value > Globals.CURRENT_VERSION)
             {
                 update_result_label.Text = string.Format(Language.UPDATE_FOUND, extracted_version.Value);
             }
             else
             {
-                update_result_label.Text = string.Format(Language.UP_TO_DATE, Globals.Globals.CURRENT_VERSION);
+                update_result_label.Text = string.Format(Language.UP_TO_DATE, Globals.CURRENT_VERSION);
             }
 
             check_for_update_button.Enabled = true;
@@ -100,7 +99,7 @@ namespace SelsaRa.Views
             }
             catch (JsonException ex)
             {
-                Globals.Globals.FPLOG.Error("Failed to read version JSON: " + ex.Message);
+                Globals.FPLOG.Error("Failed to read version JSON: " + ex.Message);
                 MessageBox.Show(Language.FAILED_TO_READ_VERSION_JSON);
             }
 
@@ -117,7 +116,7 @@ namespace SelsaRa.Views
             {
                 using (Ping ping = new Ping())
                 {
-                    return ping.Send(Globals.Globals.TEST_INTERNET_ACCESS_ADDR, 2000).Status == IPStatus.Success;
+                    return ping.Send(Globals.TEST_INTERNET_ACCESS_ADDR, 2000).Status == IPStatus.Success;
                 }
             }
             catch 
@@ -143,7 +142,7 @@ namespace SelsaRa.Views
                 }
                 catch (HttpRequestException ex)
                 {
-                    Globals.Globals.FPLOG.Error(Language.HTTP_REQUEST_EXCEPTION + " " + ex.Message);
+                    Globals.FPLOG.Error(Language.HTTP_REQUEST_EXCEPTION + " " + ex.Message);
                     MessageBox.Show(Language.FAILED_REACH_VERSION_API);
                     return null;
                 }

@@ -1,4 +1,3 @@
-using SelsaRa.Globals;
 using SelsaRa.Services;
 using System;
 using System.Windows.Forms;

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using MessageBox = System.Windows.MessageBox;
+using MessageBox = System.Windows.Forms.MessageBox;
 using PATH = System.IO.Path;
 
 namespace SelsaRa.Views
@@ -218,7 +218,7 @@ namespace SelsaRa.Views
             }
             catch (Exception ex)
             {
-                System.Windows.MessageBox.Show(ResourceHelper.GetHashedString("ErrorMsg") + ex.Message, ResourceHelper.GetHashedString("Error"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show(ResourceHelper.GetHashedString("ErrorMsg") + ex.Message, ResourceHelper.GetHashedString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
         }
@@ -693,7 +693,7 @@ namespace SelsaRa.Views
             }
             else
             {
-                MessageBox.Show(ResourceHelper.GetHashedString("AddDirectoryMessage"),ResourceHelper.GetHashedString("DirectoryCreatorAlert"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+                MessageBox.Show(ResourceHelper.GetHashedString("AddDirectoryMessage"),ResourceHelper.GetHashedString("DirectoryCreatorAlert"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -746,7 +746,7 @@ namespace SelsaRa.Views
             // used.
             if (sanitized != folderName)
             {
-                DialogResult result = (DialogResult) MessageBox.Show(ResourceHelper.GetHashedString("UpdatedFolderNameStart") + sanitized + ResourceHelper.GetHashedString("UpdatedFolderNameEnd"), ResourceHelper.GetHashedString("Alert"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Warning);
+                DialogResult result = (DialogResult) MessageBox.Show(ResourceHelper.GetHashedString("UpdatedFolderNameStart") + sanitized + ResourceHelper.GetHashedString("UpdatedFolderNameEnd"), ResourceHelper.GetHashedString("Alert"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                 if (result == DialogResult.No || result == DialogResult.Cancel)
                 {
@@ -875,7 +875,7 @@ namespace SelsaRa.Views
 
             if (selectedNode == null || ((selectedNode.Tag as string) ==ResourceHelper.GetHashedString("RootTag")))
             {
-                MessageBox.Show(ResourceHelper.GetHashedString("PlaylistEditorMessage"), ResourceHelper.GetHashedString("CouldNotLoadTitle"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                MessageBox.Show(ResourceHelper.GetHashedString("PlaylistEditorMessage"), ResourceHelper.GetHashedString("CouldNotLoadTitle"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -895,7 +895,7 @@ namespace SelsaRa.Views
             var checkedLeafNodes = GetCheckedLeafNodes();
             if (checkedLeafNodes.Count == 0)
             {
-                MessageBox.Show(ResourceHelper.GetHashedString("PlaylistUpdateMessage"), ResourceHelper.GetHashedString("ItemSelectionTitleWarning"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                MessageBox.Show(ResourceHelper.GetHashedString("PlaylistUpdateMessage"), ResourceHelper.GetHashedString("ItemSelectionTitleWarning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -1078,11 +1078,11 @@ namespace SelsaRa.Views
                         }
                     }
                     unsavedChanges = false;
-                    MessageBox.Show(ResourceHelper.GetHashedString("SaveMessage"), ResourceHelper.GetHashedString("SaveTitle"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+                    MessageBox.Show(ResourceHelper.GetHashedString("SaveMessage"), ResourceHelper.GetHashedString("SaveTitle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ResourceHelper.GetHashedString("PlaylistSaveError") + ex.Message, ResourceHelper.GetHashedString("FileDeletionError"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                    MessageBox.Show(ResourceHelper.GetHashedString("PlaylistSaveError") + ex.Message, ResourceHelper.GetHashedString("FileDeletionError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -1097,11 +1097,11 @@ namespace SelsaRa.Views
                         }
                     }
                     unsavedChanges = false;
-                    MessageBox.Show(ResourceHelper.GetHashedString("SaveMessage"), ResourceHelper.GetHashedString("SaveTitle"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+                    MessageBox.Show(ResourceHelper.GetHashedString("SaveMessage"), ResourceHelper.GetHashedString("SaveTitle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ResourceHelper.GetHashedString("PlaylistSaveError") + ex.Message, ResourceHelper.GetHashedString("FileDeletionError"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                    MessageBox.Show(ResourceHelper.GetHashedString("PlaylistSaveError") + ex.Message, ResourceHelper.GetHashedString("FileDeletionError"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -1182,7 +1182,7 @@ namespace SelsaRa.Views
             // If nothing is selected or the selected node is the root node, show an alert.
             if (selectedNode == null || selectedNode.Tag as string ==ResourceHelper.GetHashedString("RootTag"))
             {
-                MessageBox.Show(ResourceHelper.GetHashedString("RenameMsg"), ResourceHelper.GetHashedString("Rename"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+                MessageBox.Show(ResourceHelper.GetHashedString("RenameMsg"), ResourceHelper.GetHashedString("Rename"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -1198,7 +1198,7 @@ namespace SelsaRa.Views
             message += ResourceHelper.GetHashedString("WannaDelete");
 
             // Show a Yes/No prompt
-            if (MessageBox.Show(message, ResourceHelper.GetHashedString("DeleteNodeTitle"), System.Windows.MessageBoxButton.YesNo, System.Windows.MessageBoxImage.Warning) == System.Windows.MessageBoxResult.Yes)
+            if (MessageBox.Show(message, ResourceHelper.GetHashedString("DeleteNodeTitle"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
                 TreeNode parentNode = selectedNode.Parent;
                 // The parent is captured before Remove, because after removal the node no longer
@@ -1299,12 +1299,12 @@ namespace SelsaRa.Views
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ResourceHelper.GetHashedString("ErrorJson") + ex.Message, ResourceHelper.GetHashedString("Overwrite"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                        MessageBox.Show(ResourceHelper.GetHashedString("ErrorJson") + ex.Message, ResourceHelper.GetHashedString("Overwrite"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else
                 {
-                    MessageBox.Show(ResourceHelper.GetHashedString("NoDir"), ResourceHelper.GetHashedString("Overwrite"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                    MessageBox.Show(ResourceHelper.GetHashedString("NoDir"), ResourceHelper.GetHashedString("Overwrite"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Expected directory name
                 treeViewPlaylist.Nodes.Clear();
