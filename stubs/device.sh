@@ -7,6 +7,7 @@
 #   device.sh mount [FOLDER]   lay out FOLDER (default /tmp/x360-device) as a device, unless it
 #                              already holds sounds/, then bind-mount it at /media/X360 (a second
 #                              call while mounted does nothing)
+#   device.sh layout FOLDER    only lay out FOLDER as a device (tests use fresh copies)
 #   device.sh unmount          unmount /media/X360 (the device is disconnected; FOLDER is kept)
 #
 # Needs root, espeak-ng, sox with MP3 write support (Debian: espeak-ng sox libsox-fmt-mp3) and
@@ -72,6 +73,9 @@ case "${1:-}" in
 		mount --bind "$folder" "$MOUNT_POINT"
 		echo "device $folder mounted at $MOUNT_POINT"
 		;;
+	layout)
+		layout "$2"
+		;;
 	unmount)
 		if mountpoint -q "$MOUNT_POINT"; then
 			umount "$MOUNT_POINT"
@@ -81,7 +85,7 @@ case "${1:-}" in
 		fi
 		;;
 	*)
-		echo "usage: $0 mount [FOLDER] | unmount" >&2
+		echo "usage: $0 mount [FOLDER] | layout FOLDER | unmount" >&2
 		exit 2
 		;;
 esac

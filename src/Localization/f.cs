@@ -1,0 +1,9 @@
+namespace Localization
+{
+    /// <summary>
+    /// Empty marker type: ResourceStrings reads the resources named after it (Localization.f).
+    /// </summary>
+    internal class f
+    {
+    }
+}
