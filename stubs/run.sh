@@ -4,7 +4,7 @@
 # credential store library beside the program, and SelsaRa.local.config pointing the settings at them.
 #
 #   bash stubs/run.sh start   build, then open the program (under xvfb-run unless DISPLAY is set)
-#   bash stubs/run.sh test    build, then run the tests; ends with "N passed, N failed, N skipped"
+#   bash stubs/run.sh test [xunit options]   build, then run the tests; ends with "N passed, N failed, N skipped"
 #
 # Needs root (mount) and the Debian packages named in the README.
 set -euo pipefail
@@ -45,7 +45,7 @@ XRUN="xvfb-run -a"
 if [ "${1:-}" = test ]; then
 	RUNNER=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 	set +e
-	SELSARA_CREDENTIALS_FILE=$(mktemp) $XRUN mono "$RUNNER" "$TESTS/SelsaRa.Tests.dll" -noshadow | tee /tmp/selsara-tests.log
+	SELSARA_CREDENTIALS_FILE=$(mktemp) $XRUN mono "$RUNNER" "$TESTS/SelsaRa.Tests.dll" -noshadow "${@:2}" | tee /tmp/selsara-tests.log
 	status=${PIPESTATUS[0]}
 	awk '/Total:/ {gsub(",","");printf "%d passed, %d failed, %d skipped\n",$3-$5-$7-$9,$5+$7,$9}' /tmp/selsara-tests.log
 	exit $status
