@@ -46,7 +46,7 @@ if [ "${1:-}" = test ]; then
 	RUNNER=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 	LOG=$(mktemp)
 	set +e
-	SELSARA_CREDENTIALS_FILE=$(mktemp) $XRUN mono "$RUNNER" "$TESTS/SelsaRa.Tests.dll" -noshadow "${@:2}" | tee "$LOG"
+	HOME=$(mktemp -d) $XRUN mono "$RUNNER" "$TESTS/SelsaRa.Tests.dll" -noshadow "${@:2}" | tee "$LOG"
 	status=${PIPESTATUS[0]}
 	awk '/Total:/ {gsub(",","");printf "%d passed, %d failed, %d skipped\n",$3-$5-$7-$9,$5+$7,$9}' "$LOG"
 	exit $status

@@ -381,7 +381,7 @@ namespace ResourceText
 
         public static string FM()
         {
-            return @"{0} min {1} sec";
+            return @"{0}:{1:00}";
         }
 
         public static string Fl()

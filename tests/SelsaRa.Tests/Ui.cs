@@ -98,6 +98,14 @@ namespace SelsaRa.Tests
             }
         }
 
+        /// <summary>Answer for a file dialog: types the name(s) and presses Open or Save.</summary>
+        public static void ChooseFile(Form form, string fileNames)
+        {
+            AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileNames;
+            Button button = AllControls(form).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+            form.BeginInvoke(new Action(button.PerformClick));
+        }
+
         public static IEnumerable<Control> AllControls(Control parent)
         {
             foreach (Control child in parent.Controls)
