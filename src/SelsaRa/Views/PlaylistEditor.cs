@@ -1457,6 +1457,7 @@ namespace SelsaRa.Views
             // 
             this.lblStatus.AutoSize = true;
             this.lblStatus.Font = new Font(ResourceHelper.GetHashedString("FontName"), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblStatus.ForeColor = Color.White;
             this.lblStatus.Location = new Point(571, 571);
             this.lblStatus.Name = ResourceHelper.GetHashedString("lblStatusName");
             this.lblStatus.Size = new Size(15, 16);
