@@ -79,6 +79,8 @@ case "${1:-}" in
 	unmount)
 		if mountpoint -q "$MOUNT_POINT"; then
 			umount "$MOUNT_POINT"
+			# Mono's DriveInfo counts a drive ready while its folder exists: remove the mount point.
+			rmdir "$MOUNT_POINT"
 			echo "device unmounted from $MOUNT_POINT"
 		else
 			echo "no device mounted at $MOUNT_POINT"

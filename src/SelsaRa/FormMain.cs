@@ -41,7 +41,7 @@ namespace SelsaRa
         {
             InitializeComponent();
             EnableDeviceActions(false);
-            Load += (sender, e) => new DeviceMonitor(this).Start();
+            Shown += (sender, e) => new DeviceMonitor(this).Start();
         }
 
         public void SetConnectionMessage(string message)

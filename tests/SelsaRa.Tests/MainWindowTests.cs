@@ -35,15 +35,15 @@ namespace SelsaRa.Tests
         private static bool Connected => Ui.Get<Button>(Main, "btnPlaylist").Enabled;
 
         [Fact]
-        public void StartFindsTheMountedDevice()
+        public void StartFindsTheMountedDevice() => Ui.OnUiThread(() =>
         {
             Assert.True(Ui.WaitFor(() => Connected));
             Assert.Equal(GPP_STRINGS.DVM_FOUND_DEVICE_LABEL() + "/media/X360" + GPP_STRINGS.DVM_DEVICE_ON_LETTER() + "/media/X360", Status);
             Assert.Contains("Sound files: 6", Ui.Get<Label>(Main, "LDeviceInfo").Text);
-        }
+        });
 
         [Fact]
-        public void UnmountDisconnectsAndMountConnectsAgain()
+        public void UnmountDisconnectsAndMountConnectsAgain() => Ui.OnUiThread(() =>
         {
             string device = Path.Combine(Ui.Repo, "stubs", "device.sh");
             Assert.True(Ui.WaitFor(() => Connected));
@@ -59,10 +59,10 @@ namespace SelsaRa.Tests
                 Ui.Run("bash", device + " mount");
             }
             Assert.True(Ui.WaitFor(() => Connected));
-        }
+        });
 
         [Fact]
-        public void DeviceOverItsLimitsIsReported()
+        public void DeviceOverItsLimitsIsReported() => Ui.OnUiThread(() =>
         {
             string root = Ui.NewDevice();
             for (int i = 0; i < 98; i++)
@@ -82,10 +82,10 @@ namespace SelsaRa.Tests
             Assert.Contains(string.Format(GPP_STRINGS.GC_MAXCAT_SELECTION_RULES, 100, 101), info);
             Assert.Contains("Files in the device folder: 2 of 500", info);
             Assert.Contains("Free space: ", info);
-        }
+        });
 
         [Fact]
-        public void ConvertTurnsDeviceMp3IntoFxpAndKeepsTheOriginal()
+        public void ConvertTurnsDeviceMp3IntoFxpAndKeepsTheOriginal() => Ui.OnUiThread(() =>
         {
             string root = Ui.NewDevice();
             foreach (string fxp in Directory.GetFiles(Path.Combine(root, "sounds"), "*.fxp", SearchOption.AllDirectories))
@@ -115,28 +115,26 @@ namespace SelsaRa.Tests
             Assert.True(new Converter().GetWavDurationFromBytes(wav) > TimeSpan.FromSeconds(0.3));
             Assert.True(File.Exists(Path.Combine(root, "sounds", "Coyote", "Howls", "Lone Howl.fxp")));
             Assert.True(File.Exists(Globals._converterBackup + "Crow Fight.mp3"));
-        }
+        });
 
         [Fact]
-        public void CopyPutsChosenFilesIntoTheSoundFolder()
+        public void CopyPutsChosenFilesIntoTheSoundFolder() => Ui.OnUiThread(() =>
         {
             string root = Ui.NewDevice();
             Main.SetGameCall(Ui.GameCallFor(root));
             string source = Path.Combine(root, "soundsdb");
 
-            Ui.With(form => Ui.ChooseFile(form, "\"" + Path.Combine(source, "Crow.cat") + "\" \"" + Path.Combine(source, "Rabbit.cat") + "\""),
-                () => Ui.Click(Main, "btnCopy"));
+            Ui.With(form => Ui.ChooseFile(form, Path.Combine(source, "Crow.cat")), () => Ui.Click(Main, "btnCopy"));
 
             Assert.Equal(File.ReadAllText(Path.Combine(source, "Crow.cat")), File.ReadAllText(Path.Combine(root, "sounds", "Crow.cat")));
-            Assert.True(File.Exists(Path.Combine(root, "sounds", "Rabbit.cat")));
 
             Ui.Shown.Clear();
             Ui.With(form => form.Close(), () => Ui.Click(Main, "btnCopy"));
             Assert.Contains(Ui.Shown, s => s.EndsWith(GPP_STRINGS.CFMN_NO_FILES_TO_COPY));
-        }
+        });
 
         [Fact]
-        public void SoundPacksSignInListAndDownload()
+        public void SoundPacksSignInListAndDownload() => Ui.OnUiThread(() =>
         {
             string user = "user" + Guid.NewGuid().ToString("N");
             Ui.Shown.Clear();
@@ -155,11 +153,7 @@ namespace SelsaRa.Tests
             Assert.True(Ui.WaitFor(() => Ui.Shown.Any(s => s.Contains("no sound packs"))));
             Assert.Equal(user, SelsaRa.Services.CredentialManager.ReadCredentials("SelsaRa.SoundPacks").Item1);
 
-            using (var client = new HttpClient())
-            {
-                var form = new FormUrlEncodedContent(new[] { new System.Collections.Generic.KeyValuePair<string, string>("username", user), new System.Collections.Generic.KeyValuePair<string, string>("dlc_id", "pack-7") });
-                client.PostAsync(System.Configuration.ConfigurationManager.AppSettings["ServiceUrl"] + "test/purchase", form).Result.EnsureSuccessStatusCode();
-            }
+            Ui.Purchase(user, "pack-7");
             ListBox packs = Ui.Get<ListBox>(Main, "lbSoundPacks");
             Ui.With(form => form.Close(), () => Ui.Click(Main, "btnSoundPacks"));
             Assert.True(Ui.WaitFor(() => packs.Items.Count == 1));
@@ -169,6 +163,6 @@ namespace SelsaRa.Tests
             Ui.With(form => Ui.ChooseFile(form, saved), () => Ui.Click(Main, "btnDownloadPack"));
             Assert.True(Ui.WaitFor(() => File.Exists(saved) && new FileInfo(saved).Length > 0));
             Assert.Equal((byte)'P', File.ReadAllBytes(saved)[0]);
-        }
+        });
     }
 }

@@ -4,6 +4,9 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -18,6 +21,65 @@ namespace SelsaRa.Tests
     static class Ui
     {
         public static readonly List<string> Shown = new List<string>();
+
+        private static Control uiThread;
+
+        /// <summary>
+        /// Runs action on one long-lived UI thread with its own message loop, as the program runs
+        /// its main window: awaits in the forms' handlers come back to it, and its dialogs are
+        /// answered there.
+        /// </summary>
+        public static void OnUiThread(Action action)
+        {
+            if (uiThread == null)
+            {
+                var ready = new ManualResetEvent(false);
+                var thread = new Thread(() =>
+                {
+                    uiThread = new Control();
+                    uiThread.CreateControl();
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    ready.Set();
+                    Application.Run();
+                }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            uiThread.Invoke(new Action(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            }));
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        /// <summary>Pumps the UI thread until task ends, then gives its result.</summary>
+        public static T Await<T>(Task<T> task)
+        {
+            WaitFor(() => task.IsCompleted, 20000);
+            return task.Result;
+        }
+
+        /// <summary>Records a purchase with the web stand-in's test-only call.</summary>
+        public static void Purchase(string user, string dlcId)
+        {
+            var form = new System.Net.Http.FormUrlEncodedContent(new Dictionary<string, string> { { "username", user }, { "dlc_id", dlcId } });
+            using (var client = new System.Net.Http.HttpClient())
+            {
+                Await(client.PostAsync(System.Configuration.ConfigurationManager.AppSettings["ServiceUrl"] + "test/purchase", form)).EnsureSuccessStatusCode();
+            }
+        }
 
         public static T Get<T>(object owner, string name)
         {
@@ -55,7 +117,7 @@ namespace SelsaRa.Tests
         public static void With(Action<Form> answer, Action action)
         {
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var timer = new Timer { Interval = 100 };
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())

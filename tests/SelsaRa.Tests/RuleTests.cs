@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using AudioConversion;
+using SelsaRa.Services;
+using Xunit;
+
+namespace SelsaRa.Tests
+{
+    /// <summary>
+    /// The rules and error paths that the jobs rest on: the device scan, the converter, the backup
+    /// of converted files, the copy queue, the reference resolver, the web API and the credentials.
+    /// </summary>
+    public class RuleTests
+    {
+        [Fact]
+        public void ScanCountsSoundsAndSkipsWhatItShould() => Ui.OnUiThread(() =>
+        {
+            string root = Ui.NewDevice();
+            string sounds = Path.Combine(root, "sounds");
+            Directory.CreateDirectory(Path.Combine(sounds, GPP_STRINGS.SYSTEM_VOLUME_INFO_NAME));
+            File.WriteAllText(Path.Combine(sounds, GPP_STRINGS.SYSTEM_VOLUME_INFO_NAME, "x.wav"), "");
+            File.WriteAllText(Path.Combine(sounds, "Crow", "notes.txt"), "");
+            File.WriteAllText(Path.Combine(sounds, "Loose.mp3"), "");
+            GameCall gameCall = Ui.GameCallFor(root);
+
+            List<GameCall.FileSystemItem> tree = gameCall.EnumerateSoundList();
+
+            Assert.Equal(new[] { "Coyote", "Crow", "Rabbit" }, tree.Select(item => item.Name));
+            Assert.Equal(6, gameCall.TotalFilesCount);
+            Assert.Equal(3, gameCall.TotalTopDirectories);
+            Assert.Equal(1, gameCall.TotalSubDirectories);
+            Assert.Null(gameCall.CheckFileCountMax());
+            Assert.Null(gameCall.CheckPrimaryCategories());
+            Assert.Equal(new[] { "Coyote Pup.fxp", "Lone Howl.mp3", "Crow Fight.mp3", "Rabbit Distress.fxp" },
+                gameCall.CheckForFxpMp3Files().Select(Path.GetFileName));
+
+            string missing = Path.Combine(root, "new", "sounds");
+            Assert.Empty(new GameCall(missing, new DriveInfo("/")).EnumerateSoundList());
+            Assert.True(Directory.Exists(missing));
+        });
+
+        [Fact]
+        public void ChangedSoundListDeletesTheOrderFiles() => Ui.OnUiThread(() =>
+        {
+            string root = Ui.NewDevice();
+            string order = Path.Combine(root, "sounds", GPP_STRINGS.GC_ORDERFILENAME);
+            string orderText = Path.Combine(root, "sounds", GPP_STRINGS.GC_ORDERFILENAMETXT);
+            File.WriteAllText(order, "{}");
+            File.WriteAllText(orderText, "");
+            string playlist = Path.Combine(root, "sounds", ResourceHelper.GetHashedString("Playlist"));
+            File.WriteAllText(playlist, "Crow");
+            GameCall gameCall = Ui.GameCallFor(root);
+            Assert.False(gameCall.CheckSoundListChange());
+
+            gameCall.DeleteOrderedList();
+
+            Assert.False(File.Exists(order));
+            Assert.False(File.Exists(orderText));
+            Assert.True(File.Exists(playlist));
+        });
+
+        [Fact]
+        public void ConverterReadsEncodedFilesAndReportsWhatItCannotConvert() => Ui.OnUiThread(() =>
+        {
+            string root = Ui.NewDevice();
+            var converter = new Converter();
+            string file = Path.Combine(root, "data.bin");
+            File.WriteAllBytes(file, new byte[] { 0x3A, 0x00, 0xFF, 0x94 });
+            Assert.Equal(new byte[] { 0xA3, 0x00, 0xFF, 0x49 }, converter.ReadNibbleSwapped(file));
+            Assert.Equal(new byte[] { 0xAE, 0x94, 0x6B, 0x00 }, converter.ReadXorDecoded(file, 0x94));
+
+            Ui.Shown.Clear();
+            Ui.With(form => form.Close(), () => Assert.Equal(TimeSpan.Zero, converter.GetMp3DurationFromBytes(new byte[100])));
+            Assert.Contains(Ui.Shown, s => s.Contains(GPP_STRINGS.AC_SPEC_FORMAT_ERROR));
+
+            string fxp = Path.Combine(root, "sounds", "Rabbit", "Rabbit Distress.fxp");
+            Converter.SetWorker(new BackgroundWorker());
+            Converter.SetProgressForm(new ConverterProgress());
+            Ui.With(form => { if (!(form is ConverterProgress)) form.Close(); }, () => Converter.StartConversion(new List<string> { fxp }));
+            Assert.Contains(Ui.Shown, s => s.Contains(GPP_STRINGS.AC_COULD_FAIL_CONVERT + fxp));
+            Assert.True(File.Exists(Globals._converterBackup + "Rabbit Distress.fxp"));
+        });
+
+        [Fact]
+        public void BackupOfAClashingNameGetsATimestamp() => Ui.OnUiThread(() =>
+        {
+            string file = Path.Combine(Ui.NewDevice(), "clash-" + Guid.NewGuid().ToString("N") + ".mp3");
+            File.WriteAllText(file, "one");
+            FileHelper.BackupFile(file);
+            File.WriteAllText(file, "two");
+            FileHelper.BackupFile(file);
+
+            Assert.Equal("one", File.ReadAllText(Globals._converterBackup + Path.GetFileName(file)));
+            string stamped = Directory.GetFiles(Globals._converterBackup, "*" + Path.GetFileName(file)).Single(f => Path.GetFileName(f) != Path.GetFileName(file));
+            Assert.Equal("two", File.ReadAllText(stamped));
+            Assert.Matches(@"^\d+", Path.GetFileName(stamped));
+        });
+
+        [Fact]
+        public void CopyQueueGoesOnAfterAFailedFile() => Ui.OnUiThread(() =>
+        {
+            string root = Ui.NewDevice();
+            var manager = new FileCopyManager();
+            manager.EnqueueOperation(Path.Combine(root, "missing.wav"), Path.Combine(root, "sounds", "missing.wav"), "missing.wav");
+            manager.EnqueueOperation(Path.Combine(root, "sounds.db"), Path.Combine(root, "sounds", "copy.db"), "copy.db");
+
+            manager.StartOperations();
+
+            Assert.False(File.Exists(Path.Combine(root, "sounds", "missing.wav")));
+            Assert.Equal(File.ReadAllText(Path.Combine(root, "sounds.db")), File.ReadAllText(Path.Combine(root, "sounds", "copy.db")));
+        });
+
+        [Fact]
+        public void ResolverMapsMissingLibrariesToFilesFoundUnderTheBase() => Ui.OnUiThread(() =>
+        {
+            string root = Ui.NewDevice() + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(Path.Combine(root, "libs"));
+            File.WriteAllText(Path.Combine(root, "libs", "core.dll"), "");
+            string project = Path.Combine(root, "project.txt");
+            File.WriteAllLines(project, new[]
+            {
+                @"PROCEDURE CLASSLIB=..\old\core.dll",
+                @"PROCEDURE CLASSLIB=..\old\gone2.dll",
+                @"OTHER LINE=..\old\core.dll"
+            });
+
+            Dictionary<string, string> resolved = new ReferenceResolver(project, root, root).GetResolvedFiles();
+
+            Assert.Equal(2, resolved.Count);
+            Assert.Equal("libs/core.dll", resolved[@"old\core.dll"]);
+            Assert.Equal("OJgu", resolved[root + @"old\gone2.dll"]);
+            Assert.Null(new ReferenceResolver(null, root, root).GetResolvedFiles());
+        });
+
+        [Fact]
+        public void ApiRefusesWhatTheUserHasNotBought() => Ui.OnUiThread(() =>
+        {
+            var api = new API();
+            LoginResponse refused = Ui.Await(api.LoginAsync("someone", ""));
+            Assert.Null(refused.ApiKey);
+            Assert.NotNull(refused.Errors);
+
+            string user = "buyer" + Guid.NewGuid().ToString("N");
+            api.SetApiKey(Ui.Await(api.LoginAsync(user, "secret")).ApiKey);
+            Assert.Empty(Ui.Await(api.GetSoundPackCollectionAsync()).Data.SoundpacksCollection);
+
+            string saved = Path.Combine(Path.GetTempPath(), user + ".zip");
+            Ui.Shown.Clear();
+            Ui.With(form => form.Close(), () => Ui.Await(Download(api, saved, "pack-9")));
+            Assert.Contains(Ui.Shown, s => s.Contains(ResourceText.Resources2.GetError1()) && s.Contains("403"));
+            Assert.False(File.Exists(saved));
+
+            Ui.Purchase(user, "pack-9");
+            CollectionResponse collection = Ui.Await(api.GetSoundPackCollectionAsync());
+            Assert.Equal("pack-9", collection.Data.SoundpacksCollection.Single().DlcId);
+            Assert.Equal(1, collection.Meta.SoundPackCount);
+            Ui.Await(Download(api, saved, "pack-9"));
+            Assert.Equal((byte)'P', File.ReadAllBytes(saved)[0]);
+
+            api.SetApiKey("not-a-key");
+            Assert.NotNull(Ui.Await(api.GetSoundPackCollectionAsync()).Errors);
+        });
+
+        private static async System.Threading.Tasks.Task<bool> Download(API api, string path, string id)
+        {
+            await api.DownloadFileAsync(path, id);
+            return true;
+        }
+
+        [Fact]
+        public void CredentialsAreSavedReadAndDeleted() => Ui.OnUiThread(() =>
+        {
+            string target = "SelsaRa.Test." + Guid.NewGuid().ToString("N");
+            Assert.Null(CredentialManager.ReadCredentials(target));
+            Assert.False(CredentialManager.DeleteCredentials(target));
+
+            CredentialManager.SaveCredentials(target, "anna", "pässwörd");
+            Tuple<string, string> read = CredentialManager.ReadCredentials(target);
+            Assert.Equal("anna", read.Item1);
+            Assert.Equal("pässwörd", read.Item2);
+
+            Assert.True(CredentialManager.DeleteCredentials(target));
+            Assert.Null(CredentialManager.ReadCredentials(target));
+        });
+    }
+}
