@@ -149,19 +149,25 @@ namespace SelsaRa.Tests
                 {
                     form.Close();
                 }
-            }, () => Ui.Click(Main, "btnSoundPacks"));
-            Assert.True(Ui.WaitFor(() => Ui.Shown.Any(s => s.Contains("no sound packs"))));
+            }, () =>
+            {
+                Ui.Click(Main, "btnSoundPacks");
+                Assert.True(Ui.WaitFor(() => Ui.Shown.Any(s => s.Contains("no sound packs"))));
+            });
             Assert.Equal(user, SelsaRa.Services.CredentialManager.ReadCredentials("SelsaRa.SoundPacks").Item1);
 
             Ui.Purchase(user, "pack-7");
             ListBox packs = Ui.Get<ListBox>(Main, "lbSoundPacks");
-            Ui.With(form => form.Close(), () => Ui.Click(Main, "btnSoundPacks"));
+            Ui.Click(Main, "btnSoundPacks");
             Assert.True(Ui.WaitFor(() => packs.Items.Count == 1));
             Assert.StartsWith("pack-7", packs.Items[0].ToString());
 
             string saved = Path.Combine(Path.GetTempPath(), user + ".zip");
-            Ui.With(form => Ui.ChooseFile(form, saved), () => Ui.Click(Main, "btnDownloadPack"));
-            Assert.True(Ui.WaitFor(() => File.Exists(saved) && new FileInfo(saved).Length > 0));
+            Ui.With(form => Ui.ChooseFile(form, saved), () =>
+            {
+                Ui.Click(Main, "btnDownloadPack");
+                Assert.True(Ui.WaitFor(() => File.Exists(saved) && new FileInfo(saved).Length > 0));
+            });
             Assert.Equal((byte)'P', File.ReadAllBytes(saved)[0]);
         });
     }

@@ -163,7 +163,12 @@ namespace SelsaRa.Tests
         /// <summary>Answer for a file dialog: types the name(s) and presses Open or Save.</summary>
         public static void ChooseFile(Form form, string fileNames)
         {
-            AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileNames;
+            ComboBox name = AllControls(form).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            if (name == null)
+            {
+                return;
+            }
+            name.Text = fileNames;
             Button button = AllControls(form).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
             form.BeginInvoke(new Action(button.PerformClick));
         }
