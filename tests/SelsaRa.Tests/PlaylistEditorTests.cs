@@ -95,7 +95,7 @@ namespace SelsaRa.Tests
         static string LastShown => Ui.Shown.Last();
 
         [Fact]
-        public void EditSaveReopenAndReportMissingFiles()
+        public void EditSaveReopenAndReportMissingFiles() => Ui.OnUiThread(() =>
         {
             GameCall gameCall = Device(out string playlist);
             PlaylistEditor editor = Open(gameCall);
@@ -123,10 +123,10 @@ namespace SelsaRa.Tests
             File.Delete(Path.Combine(Path.GetDirectoryName(playlist), "Crow", "Crow Fight.mp3"));
             Close(OpenWithReport(gameCall, out report));
             Assert.Equal(string.Format(ResourceHelper.GetHashedString("MissingFilesFormat"), 1) + "Crow Fight.mp3", report);
-        }
+        });
 
         [Fact]
-        public void SanitizeFileNameDropsInvalidCharactersAndGuardsReservedNames()
+        public void SanitizeFileNameDropsInvalidCharactersAndGuardsReservedNames() => Ui.OnUiThread(() =>
         {
             Assert.Equal("Crow calls", PlaylistEditor.SanitizeFileName(" Crow<>|?*: calls\t/ "));
             Assert.Equal("Crows", PlaylistEditor.SanitizeFileName("C~#%&{}$!'@`=rows"));
@@ -137,10 +137,10 @@ namespace SelsaRa.Tests
             Assert.Equal("Howls", PlaylistEditor.SanitizeFileName("Howls.."));
             Assert.Equal("Howls...", PlaylistEditor.SanitizeFileName("Howls..."));
             Assert.Equal(new string('a', 251) + ".mp3", PlaylistEditor.SanitizeFileName(new string('a', 300) + ".mp3"));
-        }
+        });
 
         [Fact]
-        public void NewFolderWithInvalidNameAsksForTheSanitizedName()
+        public void NewFolderWithInvalidNameAsksForTheSanitizedName() => Ui.OnUiThread(() =>
         {
             PlaylistEditor editor = Open(Device(out _));
             Click(editor, "btnMoveLeft", "No", "Crow: calls?");
@@ -152,10 +152,10 @@ namespace SelsaRa.Tests
             Click(editor, "btnMoveLeft", Language.EX_CANCEL);            // input box cancelled
             Assert.Equal("Crow calls", Names(Root(editor)));
             Close(editor);
-        }
+        });
 
         [Fact]
-        public void NewFolderGoesIntoTheSelectedFolderOrBesideAFileInATopFolder()
+        public void NewFolderGoesIntoTheSelectedFolderOrBesideAFileInATopFolder() => Ui.OnUiThread(() =>
         {
             PlaylistEditor editor = Open(Device(out _, "Coyotes", "\tCoyote Pup.fxp", "\tHowls", "\t\tLone Howl.mp3"));
             TreeNode coyotes = Root(editor).Nodes[0];
@@ -172,10 +172,10 @@ namespace SelsaRa.Tests
             Assert.Null(Find(Root(editor).Nodes, "Refused"));
             Assert.EndsWith(ResourceHelper.GetHashedString("AddDirectoryMessage"), LastShown);
             Close(editor);
-        }
+        });
 
         [Fact]
-        public void AddNeedsAFolderAndCheckedFiles()
+        public void AddNeedsAFolderAndCheckedFiles() => Ui.OnUiThread(() =>
         {
             PlaylistEditor editor = Open(Device(out _, "Coyotes", "\tCoyote Pup.fxp"));
             TreeNode coyotes = Root(editor).Nodes[0];
@@ -193,10 +193,10 @@ namespace SelsaRa.Tests
             Assert.EndsWith(ResourceHelper.GetHashedString("PlaylistUpdateMessage"), LastShown);
             Assert.Equal(2, coyotes.Nodes.Count);
             Close(editor);
-        }
+        });
 
         [Fact]
-        public void RemoveAsksAndTakesAFolderWithItsContents()
+        public void RemoveAsksAndTakesAFolderWithItsContents() => Ui.OnUiThread(() =>
         {
             PlaylistEditor editor = Open(Device(out _, "Coyotes", "\tCoyote Pup.fxp", "Crows", "\tCrow Caw.wav"));
             Select(editor, Root(editor));
@@ -216,10 +216,10 @@ namespace SelsaRa.Tests
             Assert.Equal(0, crows.Nodes.Count);
             Assert.Same(crows, Ui.Get<TreeView>(editor, "treeViewPlaylist").SelectedNode);
             Close(editor);
-        }
+        });
 
         [Fact]
-        public void AddAllCopiesTheDeviceTreeAndSavesNestedFolders()
+        public void AddAllCopiesTheDeviceTreeAndSavesNestedFolders() => Ui.OnUiThread(() =>
         {
             GameCall gameCall = Device(out string playlist, "Old", "\tCrow Caw.wav");
             PlaylistEditor editor = Open(gameCall);
@@ -239,10 +239,10 @@ namespace SelsaRa.Tests
             Assert.Equal("Coyote|Crow|Rabbit", Names(Root(reopened)));
             Assert.Equal("Lone Howl.mp3", Names(Find(Root(reopened).Nodes, "Howls")));
             Close(reopened);
-        }
+        });
 
         [Fact]
-        public void ClearKeepsTheFileAndDeletePlaylistRemovesIt()
+        public void ClearKeepsTheFileAndDeletePlaylistRemovesIt() => Ui.OnUiThread(() =>
         {
             GameCall gameCall = Device(out string playlist, "Crows", "\tCrow Caw.wav");
             PlaylistEditor editor = Open(gameCall);
@@ -261,10 +261,10 @@ namespace SelsaRa.Tests
             Click(editor, "button1", ResourceHelper.GetHashedString("DeleteAll"));
             Assert.EndsWith(ResourceHelper.GetHashedString("NoDir"), LastShown);
             Close(editor);
-        }
+        });
 
         [Fact]
-        public void ClosingWithUnsavedChangesSavesOnlyWhenAsked()
+        public void ClosingWithUnsavedChangesSavesOnlyWhenAsked() => Ui.OnUiThread(() =>
         {
             GameCall gameCall = Device(out string playlist);
             PlaylistEditor editor = Open(gameCall);
@@ -276,10 +276,10 @@ namespace SelsaRa.Tests
             Click(editor, "btnMoveLeft", text: "Crows");
             Close(editor, ResourceHelper.GetHashedString("UnsavedChangesMsg"));
             Assert.Equal(new[] { "Crows" }, File.ReadAllLines(playlist));
-        }
+        });
 
         [Fact]
-        public void LoadPlacesOddLinesAndReportsOnlyMissingSounds()
+        public void LoadPlacesOddLinesAndReportsOnlyMissingSounds() => Ui.OnUiThread(() =>
         {
             PlaylistEditor editor = OpenWithReport(Device(out _,
                 "Top", "\t\tDeep.wav",                                // depth jump: nested under Top
@@ -294,6 +294,6 @@ namespace SelsaRa.Tests
             Assert.Equal(string.Format(ResourceHelper.GetHashedString("MissingFilesFormat"), 3)
                 + string.Join(Environment.NewLine, "Deep.wav", "Stray.mp3", "Owl Hoot.ogg"), report);
             Close(editor);
-        }
+        });
     }
 }

@@ -16,7 +16,7 @@ namespace SelsaRa.Tests
     {
         // Job 7: insert lines through the buttons and dialogs, save as, close with the prompt, reopen.
         [Fact]
-        public void WritingAScriptSavesItAndOpensItAgain()
+        public void WritingAScriptSavesItAndOpensItAgain() => Ui.OnUiThread(() =>
         {
             ProHunts form = NewForm(out string root);
             string total = string.Format(R.EQ(), 0, 2, 5);
@@ -50,11 +50,11 @@ namespace SelsaRa.Tests
             Assert.Equal(expected, Lines(form).Items.Cast<string>());
             Assert.Equal(total, Ui.Get<TextBox>(form, "ProHuntTotalRunTimeLabelOutput").Text);
             Close(form);
-        }
+        });
 
         // Job 8: preview a sound: its length, Play with the elapsed time, Stop, and the end of playback.
         [Fact]
-        public void PreviewShowsLengthPlaysAndStops()
+        public void PreviewShowsLengthPlaysAndStops() => Ui.OnUiThread(() =>
         {
             ProHunts form = NewForm(out string root);
             Button play = Ui.Get<Button>(form, "PlayButton");
@@ -82,11 +82,11 @@ namespace SelsaRa.Tests
             Assert.True(Ui.WaitFor(() => elapsed.Text == TimeSpan.FromSeconds(1).ToString(R.FP())));
             Assert.True(Ui.WaitFor(() => play.Enabled));
             Close(form);
-        }
+        });
 
         // Job 9: the script's two channels store, play (looping), pause, resume and stop; Stop cancels the wait.
         [Fact]
-        public void RunningAScriptDrivesBothChannelsUntilStopped()
+        public void RunningAScriptDrivesBothChannelsUntilStopped() => Ui.OnUiThread(() =>
         {
             ProHunts form = NewForm(out _);
             Lines(form).Items.AddRange(new object[]
@@ -110,11 +110,11 @@ namespace SelsaRa.Tests
             Ui.Click(form, "StopButton");
             Assert.True(Ui.WaitFor(() => run.Enabled && PlayerState(form, "pilotAudioPlayer2") == null, 2000));
             Close(form);
-        }
+        });
 
         // Every other insert button and dialog adds its own line after the selected one.
         [Fact]
-        public void EachInsertButtonAddsItsLine()
+        public void EachInsertButtonAddsItsLine() => Ui.OnUiThread(() =>
         {
             ProHunts form = NewForm(Device.Value);
             ClickNode(form, "Coyote Pup.fxp");
@@ -155,11 +155,11 @@ namespace SelsaRa.Tests
 
             Assert.Equal(expected, Lines(form).Items.Cast<string>());
             Close(form);
-        }
+        });
 
         // Refused inserts: a folder instead of a sound, numbers out of range.
         [Fact]
-        public void InsertsAreRefusedWithAWarning()
+        public void InsertsAreRefusedWithAWarning() => Ui.OnUiThread(() =>
         {
             ProHunts form = NewForm(Device.Value);
             Ui.Shown.Clear();
@@ -176,11 +176,11 @@ namespace SelsaRa.Tests
             Assert.Equal(new[] { SoundLine(1, "Crow", "Crow Caw.wav"), string.Format(R.ea(), 1, 7) }, Lines(form).Items.Cast<string>());
             Assert.Equal(new[] { R.EW() + ": " + R.Ev(), R.eA() + ": " + R.Ez(), R.eA() + ": " + R.eH() }, Ui.Shown);
             Close(form);
-        }
+        });
 
         // New saves pending lines to the open file before clearing; Clear all asks first, and "Don't save" keeps the file.
         [Fact]
-        public void NewAndClearAllHandleUnsavedLines()
+        public void NewAndClearAllHandleUnsavedLines() => Ui.OnUiThread(() =>
         {
             ProHunts form = NewForm(Device.Value);
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
@@ -199,10 +199,10 @@ namespace SelsaRa.Tests
             Assert.Equal(2, File.ReadAllLines(file).Length);
             Assert.Empty(Ui.Shown);
             form.Close();
-        }
+        });
 
         [Fact]
-        public void ParseSplitsEachKindOfEditorLine()
+        public void ParseSplitsEachKindOfEditorLine() => Ui.OnUiThread(() =>
         {
             string[] Split(string line)
             {
@@ -217,10 +217,10 @@ namespace SelsaRa.Tests
             Assert.Equal(new[] { R.eS(), null, "" }, Split(R.eS()));
             Assert.Equal(new[] { "VOLUME", R.FQ(), "-3" }, Split(string.Format(R.eg(), 1, -3)));
             Assert.Equal(new[] { "", "", null }, Split("# not a command"));
-        }
+        });
 
         [Fact]
-        public void TotalRunTimeAddsOnlyTimedWaits()
+        public void TotalRunTimeAddsOnlyTimedWaits() => Ui.OnUiThread(() =>
         {
             ProHunts form = new ProHunts(Ui.GameCallFor(Device.Value));
             var list = new ListBox();
@@ -231,11 +231,11 @@ namespace SelsaRa.Tests
             });
             Assert.Equal(new TimeSpan(1, 2, 45), form.CalculateTotalWaitDuration(list));
             Assert.Equal(TimeSpan.Zero, form.CalculateTotalWaitDuration(new ListBox()));
-        }
+        });
 
         // A repeat line replays the lines since the previous repeat line (or the start) that many more times.
         [Fact]
-        public void RepeatLinesReplayTheBlockAboveThem()
+        public void RepeatLinesReplayTheBlockAboveThem() => Ui.OnUiThread(() =>
         {
             ProHunts form = new ProHunts(Ui.GameCallFor(Device.Value));
             var list = new ListBox();
@@ -255,19 +255,19 @@ namespace SelsaRa.Tests
             }
             var stored = log.ToString().Split('\n').Where(l => l.StartsWith(R.Fr())).Select(l => l.Substring(R.Fr().Length).Trim());
             Assert.Equal("a a a b c b c b c b c d".Split(' '), stored);
-        }
+        });
 
         [Fact]
-        public void ResolveSoundPathPutsTheSoundFolderInPlaceOfThePlaceholder()
+        public void ResolveSoundPathPutsTheSoundFolderInPlaceOfThePlaceholder() => Ui.OnUiThread(() =>
         {
             string sounds = Path.Combine(Device.Value, "sounds");
             string stored = ProHunts.ScriptCommand.Parse(SoundLine(1, "Coyote", "Howls", "Lone Howl.mp3")).Value;
             Assert.Equal(Path.Combine(sounds, "Coyote", "Howls", "Lone Howl.mp3"), ProHunts.ResolveSoundPath(" " + stored + " ", sounds));
-        }
+        });
 
         // Each encoded kind is decoded to the same length as the plain WAV; MP3 by its frames; others refused.
         [Fact]
-        public void AudioLengthDecodesEachFileKind()
+        public void AudioLengthDecodesEachFileKind() => Ui.OnUiThread(() =>
         {
             ProHunts form = new ProHunts(Ui.GameCallFor(Device.Value));
             string wav = Path.Combine(Device.Value, "sounds", "Crow", "Crow Caw.wav");
@@ -294,10 +294,10 @@ namespace SelsaRa.Tests
             });
             Assert.Empty(Ui.Shown);
             Assert.Throws<NotSupportedException>(() => form.GetAudioLength(Path.Combine(dir, "caw.ogg")));
-        }
+        });
 
         [Fact]
-        public void FoxPilotAudioPlayerPlaysAWavStreamToItsEnd()
+        public void FoxPilotAudioPlayerPlaysAWavStreamToItsEnd() => Ui.OnUiThread(() =>
         {
             string wav = Path.Combine(Device.Value, "sounds", "Crow", "Crow Caw.wav");
             double seconds = new WaveFileReader(wav).TotalTime.TotalSeconds;
@@ -309,10 +309,10 @@ namespace SelsaRa.Tests
                 Assert.True(Ui.WaitFor(() => Ui.Get<PlaybackState>(player, "_playbackState") == PlaybackState.Stopped));
                 Assert.InRange(watch.Elapsed.TotalSeconds, seconds * 0.8, seconds + 2);
             }
-        }
+        });
 
         [Fact]
-        public void LoopStreamStartsOverAtTheEnd()
+        public void LoopStreamStartsOverAtTheEnd() => Ui.OnUiThread(() =>
         {
             var source = new RawSourceWaveStream(new MemoryStream(new byte[] { 1, 2, 3, 4 }), new WaveFormat(8000, 8, 1));
             var loop = new LoopStream(source);
@@ -320,7 +320,7 @@ namespace SelsaRa.Tests
             Assert.Equal(10, loop.Read(buffer, 0, 10));
             Assert.Equal(new byte[] { 1, 2, 3, 4, 1, 2, 3, 4, 1, 2 }, buffer);
             Assert.Equal(4, loop.Length);
-        }
+        });
 
         static readonly Lazy<string> Device = new Lazy<string>(Ui.NewDevice);
 

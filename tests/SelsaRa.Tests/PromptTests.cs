@@ -8,7 +8,7 @@ namespace SelsaRa.Tests
     public class PromptTests
     {
         [Fact]
-        public void PromptsReturnTheChosenAnswer()
+        public void PromptsReturnTheChosenAnswer() => Ui.OnUiThread(() =>
         {
             DialogResult two = DialogResult.None, three = DialogResult.None;
             Ui.With(form => Ui.Press(form, "No"), () => two = TwoButtonPrompt.Show("Save?", "Yes", "No"));
@@ -27,13 +27,13 @@ namespace SelsaRa.Tests
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal("Crow calls", input.InputText);
             }
-        }
+        });
 
         [Fact]
-        public void MessageBoxesAreRecorded()
+        public void MessageBoxesAreRecorded() => Ui.OnUiThread(() =>
         {
             Ui.With(form => form.Close(), () => MessageBox.Show("hello there", "Title"));
             Assert.Contains(Ui.Shown, s => s.Contains("hello there"));
-        }
+        });
     }
 }

@@ -35,8 +35,8 @@ namespace SelsaRa.Tests
             Assert.Equal(1, gameCall.TotalSubDirectories);
             Assert.Null(gameCall.CheckFileCountMax());
             Assert.Null(gameCall.CheckPrimaryCategories());
-            Assert.Equal(new[] { "Coyote Pup.fxp", "Lone Howl.mp3", "Crow Fight.mp3", "Rabbit Distress.fxp" },
-                gameCall.CheckForFxpMp3Files().Select(Path.GetFileName));
+            Assert.Equal(new[] { "Coyote Pup.fxp", "Crow Fight.mp3", "Lone Howl.mp3", "Rabbit Distress.fxp" },
+                gameCall.CheckForFxpMp3Files().Select(Path.GetFileName).OrderBy(name => name));
 
             string missing = Path.Combine(root, "new", "sounds");
             Assert.Empty(new GameCall(missing, new DriveInfo("/")).EnumerateSoundList());

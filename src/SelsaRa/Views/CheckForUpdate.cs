@@ -91,7 +91,7 @@ namespace SelsaRa.Views
                     JsonElement root = doc.RootElement;
                     if (root.TryGetProperty("data", out JsonElement dataElement) &&
                         dataElement.TryGetProperty("current", out JsonElement currentElement) &&
-                        currentElement.TryGetDecimal(out decimal currentValue))
+                        currentElement.ValueKind == JsonValueKind.Number && currentElement.TryGetDecimal(out decimal currentValue))
                     {
                         return currentValue;
                     }
