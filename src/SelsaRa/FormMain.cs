@@ -3,6 +3,7 @@ using SelsaRa.Services;
 using SelsaRa.Views;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -142,6 +143,9 @@ namespace SelsaRa
             }
             if (TwoButtonPrompt.Show(files.Count + " sound files can be converted. Convert them now?", "Convert", "Cancel") == DialogResult.Yes)
             {
+                // A fresh worker and dialog for each run: StartConversion adds its handlers to them.
+                Converter.SetWorker(new BackgroundWorker());
+                Converter.SetProgressForm(new ConverterProgress());
                 Converter.StartConversion(files);
                 gameCall.SetSoundListChanged();
                 AfterSoundsChanged();
@@ -159,10 +163,10 @@ namespace SelsaRa
                     {
                         manager.EnqueueOperation(file, Path.Combine(gameCall.TargetDrivePath, Path.GetFileName(file)), Path.GetFileName(file));
                     }
+                    gameCall.SetSoundListChanged();
                 }
             }
             manager.StartOperations();
-            gameCall.SetSoundListChanged();
             AfterSoundsChanged();
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -93,8 +92,6 @@ namespace SelsaRa.Tests
                 File.Delete(fxp);
             }
             Main.SetGameCall(Ui.GameCallFor(root));
-            Converter.SetWorker(new BackgroundWorker());
-            Converter.SetProgressForm(new ConverterProgress());
             string crow = Path.Combine(root, "sounds", "Crow", "Crow Fight");
 
             Ui.With(form =>

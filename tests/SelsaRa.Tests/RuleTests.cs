@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -78,11 +77,11 @@ namespace SelsaRa.Tests
             Assert.Contains(Ui.Shown, s => s.Contains(GPP_STRINGS.AC_SPEC_FORMAT_ERROR));
 
             string fxp = Path.Combine(root, "sounds", "Rabbit", "Rabbit Distress.fxp");
-            Converter.SetWorker(new BackgroundWorker());
-            Converter.SetProgressForm(new ConverterProgress());
-            Ui.With(form => { if (!(form is ConverterProgress)) form.Close(); }, () => Converter.StartConversion(new List<string> { fxp }));
+            Converter.CurrentFilePath = fxp;
+            Ui.With(form => form.Close(), () => Ui.Call(typeof(Converter), "ConvertFxpMP3", fxp, false, null));
             Assert.Contains(Ui.Shown, s => s.Contains(GPP_STRINGS.AC_COULD_FAIL_CONVERT + fxp));
             Assert.True(File.Exists(Globals._converterBackup + "Rabbit Distress.fxp"));
+            Assert.False(File.Exists(fxp));
         });
 
         [Fact]
