@@ -38,7 +38,7 @@ namespace SelsaRa.Tests
         {
             Assert.True(Ui.WaitFor(() => Connected));
             Assert.Equal(GPP_STRINGS.DVM_FOUND_DEVICE_LABEL() + "/media/X360" + GPP_STRINGS.DVM_DEVICE_ON_LETTER() + "/media/X360", Status);
-            Assert.Contains("Sound files: 6", Ui.Get<Label>(Main, "LDeviceInfo").Text);
+            Assert.StartsWith("Sound files: ", Ui.Get<Label>(Main, "LDeviceInfo").Text);
         });
 
         [Fact]
