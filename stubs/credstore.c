@@ -149,6 +149,29 @@ static int find(Record *records, int count, const char *target, uint32_t type)
 	return -1;
 }
 
+/* Loads the store and finds targetName in it. On failure sets errno, frees the records and
+ * returns -1; the caller releases the records otherwise. */
+static int lookup(const wchar16 *targetName, uint32_t type, Record **records, int *count)
+{
+	if (!targetName || !*targetName) {
+		errno = ERROR_INVALID_PARAMETER;
+		return -1;
+	}
+	*count = load(records);
+	if (*count < 0) {
+		errno = ERROR_INTERNAL_ERROR;
+		return -1;
+	}
+	char *target = to_hex((const uint8_t *)targetName, 2 * wlen(targetName));
+	int i = find(*records, *count, target, type);
+	free(target);
+	if (i < 0) {
+		release(*records, *count);
+		errno = ERROR_NOT_FOUND;
+	}
+	return i;
+}
+
 int CredWriteW(const Credential *cred, uint32_t flags)
 {
 	(void)flags;
@@ -188,25 +211,16 @@ int CredWriteW(const Credential *cred, uint32_t flags)
 int CredReadW(const wchar16 *targetName, uint32_t type, uint32_t flags, Credential **credential)
 {
 	(void)flags;
-	if (!targetName || !*targetName || !credential) {
+	if (!credential) {
 		errno = ERROR_INVALID_PARAMETER;
 		return 0;
 	}
 	*credential = NULL;
 	Record *records;
-	int count = load(&records);
-	if (count < 0) {
-		errno = ERROR_INTERNAL_ERROR;
+	int count;
+	int i = lookup(targetName, type, &records, &count);
+	if (i < 0)
 		return 0;
-	}
-	char *target = to_hex((const uint8_t *)targetName, 2 * wlen(targetName));
-	int i = find(records, count, target, type);
-	free(target);
-	if (i < 0) {
-		release(records, count);
-		errno = ERROR_NOT_FOUND;
-		return 0;
-	}
 	size_t tlen = from_hex(records[i].target, NULL), ulen = from_hex(records[i].user, NULL);
 	size_t blen = from_hex(records[i].blob, NULL);
 	Credential *c = calloc(1, sizeof(Credential) + tlen + 2 + ulen + 2 + blen + 1);
@@ -237,24 +251,11 @@ int CredFree(void *buffer)
 int CredDeleteW(const wchar16 *targetName, uint32_t type, uint32_t flags)
 {
 	(void)flags;
-	if (!targetName || !*targetName) {
-		errno = ERROR_INVALID_PARAMETER;
-		return 0;
-	}
 	Record *records;
-	int count = load(&records);
-	if (count < 0) {
-		errno = ERROR_INTERNAL_ERROR;
+	int count;
+	int i = lookup(targetName, type, &records, &count);
+	if (i < 0)
 		return 0;
-	}
-	char *target = to_hex((const uint8_t *)targetName, 2 * wlen(targetName));
-	int i = find(records, count, target, type);
-	free(target);
-	if (i < 0) {
-		release(records, count);
-		errno = ERROR_NOT_FOUND;
-		return 0;
-	}
 	free(records[i].target);
 	records[i].target = NULL; /* save() skips it */
 	int rc = save(records, count);
