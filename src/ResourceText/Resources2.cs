@@ -1629,7 +1629,7 @@ namespace ResourceText
 
         public static string gh()
         {
-            return @"Loop";
+            return @"Playback";
         }
 
         public static string gg()
