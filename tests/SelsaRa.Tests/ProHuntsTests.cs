@@ -401,8 +401,7 @@ namespace SelsaRa.Tests
                 form.Close();
                 return;
             }
-            Ui.AllControls(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            Ok(form);
+            Ui.ChooseFile(form, path);
         }
     }
 }

@@ -83,11 +83,9 @@ namespace SelsaRa.Tests
 
         public static T Get<T>(object owner, string name)
         {
-            Type type = owner as Type ?? owner.GetType();
-            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-            FieldInfo field = type.GetField(name, all);
-            object target = owner is Type ? null : owner;
-            return (T)(field != null ? field.GetValue(target) : type.GetProperty(name, all).GetValue(target));
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+            FieldInfo field = owner.GetType().GetField(name, all);
+            return (T)(field != null ? field.GetValue(owner) : owner.GetType().GetProperty(name, all).GetValue(owner));
         }
 
         public static object Call(object owner, string method, params object[] args)
