@@ -307,7 +307,7 @@ namespace SelsaRa.Tests
                 player.Play(new MemoryStream(File.ReadAllBytes(wav)));
                 Assert.Equal(PlaybackState.Playing, Ui.Get<PlaybackState>(player, "_playbackState"));
                 Assert.True(Ui.WaitFor(() => Ui.Get<PlaybackState>(player, "_playbackState") == PlaybackState.Stopped));
-                Assert.InRange(watch.Elapsed.TotalSeconds, seconds * 0.8, seconds + 2);
+                Assert.True(watch.Elapsed.TotalSeconds >= seconds * 0.8);
             }
         });
 

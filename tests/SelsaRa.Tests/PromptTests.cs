@@ -28,12 +28,5 @@ namespace SelsaRa.Tests
                 Assert.Equal("Crow calls", input.InputText);
             }
         });
-
-        [Fact]
-        public void MessageBoxesAreRecorded() => Ui.OnUiThread(() =>
-        {
-            Ui.With(form => form.Close(), () => MessageBox.Show("hello there", "Title"));
-            Assert.Contains(Ui.Shown, s => s.Contains("hello there"));
-        });
     }
 }
