@@ -43,15 +43,16 @@ namespace AudioConversion
 		}
 
 		/// <summary>
-		/// Each call adds another set of handlers to the shared worker. Calling it a second time on
-		/// the same worker runs the DoWork work twice.
+		/// Adds its handlers to the shared worker and takes them off again when the work has
+		/// completed, so a later call on the same worker runs only its own file list.
 		/// </summary>
 		public static void StartConversion(List<string> soundList)
 		{
 			Globals._totalFiles = soundList.Count;
 			GetWorker().WorkerReportsProgress = true;
 			// Set up the DoWork event handler for the background worker
-			GetWorker().DoWork += (sender, e) =>
+			BackgroundWorker worker = GetWorker();
+			DoWorkEventHandler doWork = (sender, e) =>
 			{
 				int count = 0;
 				List<string> all_done = new List<string>();
@@ -75,18 +76,25 @@ namespace AudioConversion
 				}
 				e.Result = all_done;
 			};
+			worker.DoWork += doWork;
 
 			// Set up the ProgressChanged event handler
-			GetWorker().ProgressChanged += (sender, e) =>
+			ProgressChangedEventHandler progressChanged = (sender, e) =>
 			{
 				GetProgressForm().UpdateProgress(e.UserState.ToString(), e.ProgressPercentage);
 			};
+			worker.ProgressChanged += progressChanged;
 
 			// Set up the RunWorkerCompleted event handler
-			GetWorker().RunWorkerCompleted += (sender, e) =>
+			RunWorkerCompletedEventHandler completed = null;
+			completed = (sender, e) =>
 			{
 				GetProgressForm().Close();
+				worker.DoWork -= doWork;
+				worker.ProgressChanged -= progressChanged;
+				worker.RunWorkerCompleted -= completed;
 			};
+			worker.RunWorkerCompleted += completed;
 
 			// Start the background work
 			GetWorker().RunWorkerAsync();
@@ -161,7 +169,8 @@ namespace AudioConversion
 
 		private static void ConvertFxpMP3(string file, bool deleteAfter, string new_file)
 		{
-			string out_file = ReplaceExtension(file, GPP_STRINGS._MP3_FILE_EXTENSION);
+			// The decoded sound is WAV data, so it is named with the WAV extension.
+			string out_file = ReplaceExtension(file, GPP_STRINGS._WAV_FILE_EXTENSION);
 			if (!deleteAfter)
 			{
 				FileHelper.BackupFile(file);
@@ -203,7 +212,7 @@ namespace AudioConversion
 		private static void ConvertToComFxp(string infile, string outfile)
 		{
 			// Read file and swap nibbles of each byte
-			String head_file = ReplaceExtension(infile, GPP_STRINGS._WAV_FILE_EXTENSION);
+			String head_file = ReplaceExtension(infile, GPP_STRINGS._FXP_FILE_EXTENSION);
 			byte[] readBuffer = new byte[1024];
 			byte[] writeBuffer = new byte[1024];
 			using (FileStream readStream = File.OpenRead(infile))
@@ -239,7 +248,10 @@ namespace AudioConversion
 					Directory.Delete(toCleanup, true);
 				}
 			}
-			catch (Exception ex) { }
+			catch (Exception ex)
+			{
+				Globals.FPLOG.Error(GPP_STRINGS.AC_ERROR_CONVERTING + CurrentFilePath + GPP_STRINGS.AC_REASON_CAUSE_ERROR + ex.Message + GPP_STRINGS.AC_BACKING_UP_FILE + Globals._converterBackup);
+			}
 		}
 		private static String ReplaceExtension(string input, string newExtension)
 		{

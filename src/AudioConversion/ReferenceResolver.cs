@@ -99,10 +99,10 @@ namespace AudioConversion
         }
         private void FindReplacement(string fileName, string path)
         {
-            // Each digit, H or _ becomes ".", which the search treats as a literal dot and not as
-            // a wildcard. For example, "lib2.dll" becomes "lib..dll". An empty fileName reaches
+            // Each digit, H or _ becomes the one-character wildcard "?". For example, "lib2.dll"
+            // becomes "lib?.dll" and also finds "lib3.dll". An empty fileName reaches
             // Regex.Replace before the check below.
-            string pattern = Regex.Replace(fileName, "[0-9H_]", ".");
+            string pattern = Regex.Replace(fileName, "[0-9H_]", "?");
             if (fileName == null || fileName == string.Empty)
             {
                 Console.WriteLine("fileName was not provided! Please try again.");

@@ -303,8 +303,10 @@ namespace SelsaRa.Tests
             double seconds = new WaveFileReader(wav).TotalTime.TotalSeconds;
             using (var player = new FoxPilotAudioPlayer(null))
             {
-                var watch = System.Diagnostics.Stopwatch.StartNew();
                 player.Play(new MemoryStream(File.ReadAllBytes(wav)));
+                Ui.WaitFor(() => false, 200);
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                player.Play(new MemoryStream(File.ReadAllBytes(wav))); // a new sound while the first plays
                 Assert.Equal(PlaybackState.Playing, Ui.Get<PlaybackState>(player, "_playbackState"));
                 Assert.True(Ui.WaitFor(() => Ui.Get<PlaybackState>(player, "_playbackState") == PlaybackState.Stopped));
                 Assert.True(watch.Elapsed.TotalSeconds >= seconds * 0.8);

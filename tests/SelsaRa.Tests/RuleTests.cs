@@ -82,6 +82,23 @@ namespace SelsaRa.Tests
             Assert.Contains(Ui.Shown, s => s.Contains(GPP_STRINGS.AC_COULD_FAIL_CONVERT + fxp));
             Assert.True(File.Exists(Globals._converterBackup + "Rabbit Distress.fxp"));
             Assert.False(File.Exists(fxp));
+
+            // An FXP holding MP3 data is decoded to WAV, named as WAV.
+            string mp3 = Path.Combine(root, "sounds", "Crow", "Crow Fight.mp3");
+            string decodable = Path.Combine(root, "sounds", "Crow", "Fight.fxp");
+            File.WriteAllBytes(decodable, converter.ReadNibbleSwapped(mp3));
+            Ui.Call(typeof(Converter), "ConvertFxpMP3", decodable, false, null);
+            Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(Path.ChangeExtension(decodable, ".wav")), 0, 4));
+            Assert.False(File.Exists(Path.ChangeExtension(decodable, ".mp3")));
+
+            // A second conversion on the same worker converts only its own list.
+            byte[] original = File.ReadAllBytes(mp3);
+            Converter.SetWorker(new System.ComponentModel.BackgroundWorker());
+            Converter.StartConversion(new List<string> { mp3 });
+            File.WriteAllBytes(mp3, original);
+            Converter.StartConversion(new List<string> { Path.Combine(root, "sounds", "Coyote", "Howls", "Lone Howl.mp3") });
+            Assert.True(File.Exists(mp3));
+            Assert.True(File.Exists(Path.Combine(root, "sounds", "Coyote", "Howls", "Lone Howl.fxp")));
         });
 
         [Fact]
@@ -119,18 +136,21 @@ namespace SelsaRa.Tests
             string root = Ui.NewDevice() + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Path.Combine(root, "libs"));
             File.WriteAllText(Path.Combine(root, "libs", "core.dll"), "");
+            File.WriteAllText(Path.Combine(root, "libs", "tool3.dll"), "");
             string project = Path.Combine(root, "project.txt");
             File.WriteAllLines(project, new[]
             {
                 @"PROCEDURE CLASSLIB=..\old\core.dll",
                 @"PROCEDURE CLASSLIB=..\old\gone2.dll",
+                @"PROCEDURE CLASSLIB=..\old\tool2.dll",
                 @"OTHER LINE=..\old\core.dll"
             });
 
             Dictionary<string, string> resolved = new ReferenceResolver(project, root, root).GetResolvedFiles();
 
-            Assert.Equal(2, resolved.Count);
+            Assert.Equal(3, resolved.Count);
             Assert.Equal("libs/core.dll", resolved[@"old\core.dll"]);
+            Assert.Equal("libs/tool3.dll", resolved[@"old\tool2.dll"]);
             Assert.Equal("OJgu", resolved[root + @"old\gone2.dll"]);
             Assert.Null(new ReferenceResolver(null, root, root).GetResolvedFiles());
         });

@@ -111,9 +111,10 @@ namespace SelsaRa.Services
             private void WavePlayer_PlaybackStopped(object sender, StoppedEventArgs e)
             {
 
-                // I discovered that sometimes the playbackStopped initializes before audio has finished?
-
-                Thread.Sleep(1000);
+                // The progress monitor sees the end of the reader before the output has played
+                // what it has buffered, so it waits on its own thread; the player's event comes
+                // when the sound has ended and runs on the UI thread, which must not sleep.
+                if (ProHunsInstance.InvokeRequired) Thread.Sleep(1000);
 
                 // On a background thread only the timer and button are reset; the playing check
                 // and stream cleanup run only on the UI thread.
@@ -135,15 +136,19 @@ namespace SelsaRa.Services
 
         private void CheckForPlaybackCompletion()
         {
+            // The player and reader of this playback: a later StopAudio or new sound replaces the
+            // fields, and this monitor keeps to its own.
+            IWavePlayer player = wavePlayer;
+            WaveStream reader = audioFileReader;
             try
             {
                 // Exits when playback leaves Playing, so a pause ends the monitoring and resuming
                 // does not restart it.
-                while (wavePlayer.PlaybackState == PlaybackState.Playing)
+                while (player.PlaybackState == PlaybackState.Playing)
                 {
                     // Reaching the end of the reader triggers the stop handling here as well as
                     // from the player's own event.
-                    if (audioFileReader.Position >= audioFileReader.Length)
+                    if (reader.Position >= reader.Length)
                     {
                         WavePlayer_PlaybackStopped(this, new StoppedEventArgs());
                         break;

@@ -22,6 +22,8 @@ namespace SelsaRa.Services
         private long _pausedPosition;
         private volatile PlaybackState _playbackState;
         private bool _loop;
+        // Set while no PlayLoop_DoWork run is going on.
+        private readonly ManualResetEvent _workerDone = new ManualResetEvent(true);
 
         public FoxPilotAudioPlayer(ProHunts ph)
         {
@@ -44,6 +46,15 @@ namespace SelsaRa.Services
                 _playbackState = PlaybackState.Stopped;
                 Stop();
             }
+            // Stop only asks the previous run to end: wait until its loop has left, and take a new
+            // worker while the old one still reports busy, as RunWorkerAsync would throw.
+            _workerDone.WaitOne();
+            if (_backgroundWorker.IsBusy)
+            {
+                _backgroundWorker = new BackgroundWorker();
+                _backgroundWorker.WorkerSupportsCancellation = true;
+                _backgroundWorker.DoWork += PlayLoop_DoWork;
+            }
 
             _memoryStream = audioStream;
             // Rewinds the stream so that a stream used before is read again from the start.
@@ -54,7 +65,7 @@ namespace SelsaRa.Services
             _loop = loop;
 
             _playbackState = PlaybackState.Playing;
-            // RunWorkerAsync throws if the previous worker run has not finished yet.
+            _workerDone.Reset();
             _backgroundWorker.RunWorkerAsync();
         }
         public void Pause()
@@ -106,8 +117,9 @@ namespace SelsaRa.Services
                 using (_waveOut)
                 using (_waveStream)
                 {
-                    // Initialize the playback with the waveStream
-                    _waveOut.Init(_waveStream);
+                    // Initialize the playback with the waveStream; a looping one starts over at its
+                    // end as it is read, so the output never runs dry.
+                    _waveOut.Init(_loop ? new LoopStream(_waveStream) : _waveStream);
                     _waveOut.Play();
 
                     // Leaving this loop disposes _waveOut and _waveStream through the using
@@ -142,12 +154,13 @@ namespace SelsaRa.Services
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Error during playback: " + ex.Message);
+                Globals.FPLOG.Error("Error during playback: " + ex.Message);
             }
             finally
             {
                 // Always ends in Stopped, even after an exception, so a later Play starts clean.
                 _playbackState = PlaybackState.Stopped;
+                _workerDone.Set();
             }
         }
         public void Dispose()
