@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using SelsaRa.Services;
 using SelsaRa.Views;
@@ -95,7 +97,7 @@ namespace SelsaRa.Tests
             }
         });
 
-        private static string CheckForUpdates()
+        private static string CheckForUpdates(int wait = 10000)
         {
             using (var check = new CheckForUpdate())
             {
@@ -105,7 +107,7 @@ namespace SelsaRa.Tests
                 Ui.With(form => form.Close(), () =>
                 {
                     button.PerformClick();
-                    Ui.WaitFor(() => button.Enabled && result.Text != Language.CHECKING_FOR_UPDATE);
+                    Ui.WaitFor(() => button.Enabled && result.Text != Language.CHECKING_FOR_UPDATE, wait);
                 });
                 return result.Text;
             }
@@ -123,6 +125,7 @@ namespace SelsaRa.Tests
             decimal version = Globals.CURRENT_VERSION;
             string endpoint = Globals.VERSION_API_ENDPOINT;
             string address = Globals.TEST_INTERNET_ACCESS_ADDR;
+            var silent = new TcpListener(IPAddress.Loopback, 0);
             try
             {
                 Globals.CURRENT_VERSION = 3.25m;
@@ -133,6 +136,13 @@ namespace SelsaRa.Tests
                 CheckForUpdates();
                 Assert.Contains(Ui.Shown, s => s.EndsWith(Language.FAILED_REACH_VERSION_API));
 
+                // A service that takes the connection but never answers: the client times out after 100 s.
+                silent.Start();
+                Ui.Shown.Clear();
+                Globals.VERSION_API_ENDPOINT = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/api/version";
+                CheckForUpdates(110000);
+                Assert.Contains(Ui.Shown, s => s.EndsWith(Language.FAILED_REACH_VERSION_API));
+
                 Globals.TEST_INTERNET_ACCESS_ADDR = "no-such-host.invalid";
                 CheckForUpdates();
                 Assert.Contains(Ui.Shown, s => s.EndsWith(Language.NO_INTERNET_ACCESS));
@@ -141,6 +151,8 @@ namespace SelsaRa.Tests
                 Assert.Contains(Ui.Shown, s => s.EndsWith(Language.FAILED_TO_READ_VERSION_JSON));
                 Assert.Null(CheckForUpdate.ExtractVersionFromJson("{\"data\":{\"current\":\"new\"}}"));
                 Assert.Null(CheckForUpdate.ExtractVersionFromJson("{\"version\":4}"));
+                Assert.Null(CheckForUpdate.ExtractVersionFromJson("{\"data\":null}"));
+                Assert.Null(CheckForUpdate.ExtractVersionFromJson("3.26"));
                 Assert.Equal(4.5m, CheckForUpdate.ExtractVersionFromJson("{\"data\":{\"current\":4.5}}"));
             }
             finally
@@ -148,6 +160,7 @@ namespace SelsaRa.Tests
                 Globals.CURRENT_VERSION = version;
                 Globals.VERSION_API_ENDPOINT = endpoint;
                 Globals.TEST_INTERNET_ACCESS_ADDR = address;
+                silent.Stop();
             }
         });
     }

@@ -89,8 +89,8 @@ namespace SelsaRa.Views
                 using (JsonDocument doc = JsonDocument.Parse(jsonString))
                 {
                     JsonElement root = doc.RootElement;
-                    if (root.TryGetProperty("data", out JsonElement dataElement) &&
-                        dataElement.TryGetProperty("current", out JsonElement currentElement) &&
+                    if (root.ValueKind == JsonValueKind.Object && root.TryGetProperty("data", out JsonElement dataElement) &&
+                        dataElement.ValueKind == JsonValueKind.Object && dataElement.TryGetProperty("current", out JsonElement currentElement) &&
                         currentElement.ValueKind == JsonValueKind.Number && currentElement.TryGetDecimal(out decimal currentValue))
                     {
                         return currentValue;
@@ -126,8 +126,8 @@ namespace SelsaRa.Views
         }
 
         /// <summary>
-        /// Returns the trimmed body, or null after a failed request or a non-success status. Other
-        /// exception types are not caught here.
+        /// Returns the trimmed body, or null after a failed or timed-out request or a non-success
+        /// status. Other exception types are not caught here.
         /// </summary>
         public static async Task<string> GetVersionFromApi(string apiUrl)
         {
@@ -140,7 +140,7 @@ namespace SelsaRa.Views
                     string responseBody = await response.Content.ReadAsStringAsync();
                     return responseBody.Trim();
                 }
-                catch (HttpRequestException ex)
+                catch (Exception ex) when (ex is HttpRequestException || ex is TaskCanceledException)
                 {
                     Globals.FPLOG.Error(Language.HTTP_REQUEST_EXCEPTION + " " + ex.Message);
                     MessageBox.Show(Language.FAILED_REACH_VERSION_API);
