@@ -88,7 +88,7 @@ namespace SelsaRa
                     }
                 }
             }
-            catch (HttpRequestException e)
+            catch (Exception e) when (e is HttpRequestException || e is TaskCanceledException)
             {
                 Globals.FPLOG.Error(ResourceText.Resources2.GetError1Log() + e.Message);
                 MessageBox.Show(ResourceText.Resources2.GetError1() + e.Message);

@@ -184,6 +184,29 @@ namespace SelsaRa.Tests
             Assert.NotNull(Ui.Await(api.GetSoundPackCollectionAsync()).Errors);
         });
 
+        [Fact]
+        public void DownloadFromAServiceThatDoesNotAnswerShowsItsError() => Ui.OnUiThread(() =>
+        {
+            var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            silent.Start();
+            var dlcUrl = typeof(API).GetField("DLCURL", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object service = dlcUrl.GetValue(null);
+            try
+            {
+                dlcUrl.SetValue(null, "http://127.0.0.1:" + ((System.Net.IPEndPoint)silent.LocalEndpoint).Port + "/");
+                Ui.Shown.Clear();
+                var download = Download(new API(), Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip"), "pack-1");
+                Ui.With(form => form.Close(), () => Ui.WaitFor(() => download.IsCompleted, 110000));
+                Assert.True(download.Result);
+                Assert.Contains(Ui.Shown, s => s.Contains(ResourceText.Resources2.GetError1()));
+            }
+            finally
+            {
+                dlcUrl.SetValue(null, service);
+                silent.Stop();
+            }
+        });
+
         private static async System.Threading.Tasks.Task<bool> Download(API api, string path, string id)
         {
             await api.DownloadFileAsync(path, id);
