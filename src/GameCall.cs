@@ -247,10 +247,12 @@ public class GameCall
 		{
 			TotalSubDirectories++;
 			directoryItem.Children.Add(ProcessDirectory(subDirectory, allowedExtensions));
-			// The key is the bare folder name. A nested folder whose name is not already in
-			// OverallDirStructure makes this indexer throw KeyNotFoundException, which aborts the
-			// whole scan in EnumerateSoundList.
-			OverallDirStructure[directoryName]++;
+			// The key is the bare folder name of a top folder; the subfolders of deeper folders
+			// are not counted there.
+			if (TopDirs.Contains(directoryPath))
+			{
+				OverallDirStructure[directoryName]++;
+			}
 		}
 
 		// Process files
@@ -264,8 +266,8 @@ public class GameCall
 			}
 		}
 
-		// Add file names
-		foreach (var filePath in SoundFiles)
+		// Add the names of the files not yet listed (subfolders have listed their own)
+		foreach (var filePath in SoundFiles.Skip(FullSoundList.Count))
 		{
 			FullSoundList.Add(Path.GetFileName(filePath));
 		}

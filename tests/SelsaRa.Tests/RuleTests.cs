@@ -36,6 +36,11 @@ namespace SelsaRa.Tests
             Assert.Null(gameCall.CheckPrimaryCategories());
             Assert.Equal(new[] { "Coyote Pup.fxp", "Crow Fight.mp3", "Lone Howl.mp3", "Rabbit Distress.fxp" },
                 gameCall.CheckForFxpMp3Files().Select(Path.GetFileName).OrderBy(name => name));
+            Assert.Equal(gameCall.SoundFiles.Select(Path.GetFileName), gameCall.FullSoundList);
+
+            Directory.CreateDirectory(Path.Combine(sounds, "Coyote", "Howls", "Night"));
+            Assert.Equal(3, gameCall.EnumerateSoundList().Count);
+            Assert.Equal(6, gameCall.TotalFilesCount);
 
             string missing = Path.Combine(root, "new", "sounds");
             Assert.Empty(new GameCall(missing, new DriveInfo("/")).EnumerateSoundList());
