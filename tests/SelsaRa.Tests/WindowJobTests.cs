@@ -68,8 +68,11 @@ namespace SelsaRa.Tests
 
             new Preferences().SetBackupDir("");
             Ui.Shown.Clear();
-            Ui.With(form => form.Close(), () => new BackupFiles(Ui.GameCallFor(root)).Dispose());
+            BackupFiles unset = null;
+            Ui.With(form => form.Close(), () => unset = new BackupFiles(Ui.GameCallFor(root)));
             Assert.Contains(Ui.Shown, s => s.EndsWith("Backup directory path is not set!"));
+            Assert.Equal("", Ui.Get<Label>(unset, "label1").Text);
+            unset.Dispose();
         });
 
         [Fact]

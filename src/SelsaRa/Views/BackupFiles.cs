@@ -25,8 +25,8 @@ namespace SelsaRa.Views
             InitializeComponent();
             SetupInitialState();
             // Set after SetupInitialState so the CheckedChanged handler sees backupPath already
-            // loaded.
-            if (preferences.GetPrefixBackupPath() == true)
+            // loaded; with no backup directory the box stays unticked.
+            if (preferences.GetPrefixBackupPath() == true && !string.IsNullOrEmpty(backupPath))
             {
                 cbPrefixBackupPath.Checked = true;
             }
@@ -40,7 +40,8 @@ namespace SelsaRa.Views
                 Globals.FPLOG.Error("BackupDir is not set in HostTable");
                 MessageBox.Show("Backup directory path is not set!");
                 // On an unset directory the form still opens with an empty label, and backupPath
-                // stays null or empty.
+                // stays null or empty; Start Backup stays disabled until a path is chosen.
+                btnProcessBackup.Enabled = false;
                 return;
             }
             label1.Text = backupPath;
@@ -83,6 +84,7 @@ namespace SelsaRa.Views
                         label1.Text = path;
                         backupPath = path;
                     }
+                    btnProcessBackup.Enabled = true;
                 }
             }
         }
