@@ -81,8 +81,8 @@ public class FileCopyManager
 
 				filesCopied++;
 				// Float division avoids integer truncation to zero. For example, 3 of 8 files
-				// gives 3/8*100 = 37.5, reported as 37.
-				int progressPercentage = (int)((float)filesCopied / totalFilesToCopy * 100);
+				// gives 3/8*100 = 37.5, reported as 37; at least 1, as 0 marks a status text.
+				int progressPercentage = Math.Max(1, (int)((float)filesCopied / totalFilesToCopy * 100));
 				backgroundWorker.ReportProgress(progressPercentage, operation.FileName);
 			}
 			catch (Exception ex)
@@ -117,7 +117,7 @@ public class FileCopyManager
 		if (message != null)
 		{
 			// Percentage 0 is the signal for status text. A real progress of 0 cannot occur after
-			// a successful copy, because it is always at least one file divided by the total.
+			// a successful copy, because DoWork reports at least 1.
 			if (e.ProgressPercentage == 0)
 			{
 				progressForm.UpdateStatus(message);

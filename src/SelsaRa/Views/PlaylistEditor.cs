@@ -271,6 +271,7 @@ namespace SelsaRa.Views
 
             // 5) Mark as unsaved because the user is populating a new structure
             unsavedChanges = true;
+            UpdateCheckItems();
             UpdateMoveButtonStates();
         }
 
@@ -286,8 +287,8 @@ namespace SelsaRa.Views
             // If it has zero children => it's a file
             if (source.Nodes.Count == 0)
             {
-                clone.ImageKey = ResourceHelper.GetHashedString("Folder_Closed");
-                clone.SelectedImageKey = ResourceHelper.GetHashedString("Folder_Closed");
+                clone.ImageIndex = 1;
+                clone.SelectedImageIndex = 1;
             }
             else
             {
@@ -1054,6 +1055,7 @@ namespace SelsaRa.Views
             treeViewPlaylist.Nodes.Add(gameNode);
             treeViewPlaylist.SelectedNode = gameNode;
             unsavedChanges = true;
+            UpdateCheckItems();
         }
 
         /// <summary>
@@ -1226,6 +1228,7 @@ namespace SelsaRa.Views
                         treeViewPlaylist.SelectedNode = treeViewPlaylist.Nodes[0];
                 }
                 unsavedChanges = true;
+                UpdateCheckItems();
             }
         }
         /// <summary>
@@ -1312,6 +1315,7 @@ namespace SelsaRa.Views
                 gameNode.Tag=ResourceHelper.GetHashedString("RootTag");
                 treeViewPlaylist.Nodes.Add(gameNode);
                 treeViewPlaylist.SelectedNode = gameNode;
+                UpdateCheckItems();
             }
         }
 
