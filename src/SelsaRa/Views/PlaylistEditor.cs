@@ -287,6 +287,9 @@ namespace SelsaRa.Views
             // If it has zero children => it's a file
             if (source.Nodes.Count == 0)
             {
+                clone.ImageKey = ResourceHelper.GetHashedString("Folder_Closed");
+                clone.SelectedImageKey = ResourceHelper.GetHashedString("Folder_Closed");
+                // The image list has no keys: the file image is index 1, as elsewhere here.
                 clone.ImageIndex = 1;
                 clone.SelectedImageIndex = 1;
             }
