@@ -201,6 +201,62 @@ namespace SelsaRa.Tests
             form.Close();
         });
 
+        // A save that cannot write (locked file and folder) shows the error and keeps the lines, the
+        // flag and the file: Save, Save as, New, Open, Clear all and closing.
+        [Fact]
+        public void FailedSavesKeepTheUnsavedLines() => Ui.OnUiThread(() =>
+        {
+            ProHunts form = NewForm(Device.Value);
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string file = Path.Combine(dir, "hunt.txt"), other = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllLines(file, new[] { SoundLine(1, "Crow", "Crow Caw.wav") });
+            File.WriteAllLines(other, new[] { string.Format(R.eb(), 1) });
+            Ui.With(f => Answer(f, file), () => Menu(form, "openToolStripMenuItem"));
+            Ui.Click(form, "Pilot1PlayButtonInsert");
+            var lines = Lines(form).Items.Cast<string>().ToList();
+            Action<Form> save(string path) => f => { if (f is TwoButtonPrompt) Ui.Press(f, R.dD()); else Answer(f, path); };
+
+            Ui.Run("chattr", "+i " + file + " " + dir);
+            try
+            {
+                Ui.Shown.Clear();
+                Ui.With(save(null), () => Menu(form, "saveToolStripMenuItem"));
+                Ui.With(save(Path.Combine(dir, "new.txt")), () => Menu(form, "saveAsToolStripMenuItem"));
+                Ui.With(save(null), () => Menu(form, "newToolStripMenuItem"));
+                Ui.With(save(other), () => Menu(form, "openToolStripMenuItem"));
+                Ui.With(save(null), () => Ui.Click(form, "ClearAllButton"));
+                Ui.With(save(null), form.Close);
+            }
+            finally
+            {
+                Ui.Run("chattr", "-i " + file + " " + dir);
+            }
+            Assert.False(form.IsDisposed);
+            Assert.Equal(lines, Lines(form).Items.Cast<string>());
+            Assert.True(Ui.Get<bool>(form, "unsavedChanges"));
+            Assert.Equal(file, Ui.Get<string>(form, "currentFilePath"));
+            Assert.Equal(6, Ui.Shown.Count);
+            Assert.All(Ui.Shown, m => Assert.StartsWith(R.E() + ": " + R.Ek(), m));
+            Close(form);
+        });
+
+        // Accepted replacements change only the sounds that were found again.
+        [Fact]
+        public void OpenReplacesOnlyTheSoundsThatWereFound() => Ui.OnUiThread(() =>
+        {
+            GameCall gameCall = Ui.GameCallFor(Device.Value);
+            gameCall.DriveLetter = Device.Value;
+            var form = new ProHunts(gameCall);
+            form.Show();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            string moved = @"PROCEDURE CLASSLIB=X:\sounds\Crow Caw_wav", gone = @"PROCEDURE CLASSLIB=X:\sounds\Gone.wav";
+            File.WriteAllLines(file, new[] { moved, gone });
+            Ui.With(f => { if (f is TwoButtonPrompt) Ui.Press(f, R.EO()); else Answer(f, file); }, () => Menu(form, "openToolStripMenuItem"));
+            Assert.NotEqual(moved, Lines(form).Items[0]);
+            Assert.Equal(gone, Lines(form).Items[1]);
+            Close(form);
+        });
+
         [Fact]
         public void ParseSplitsEachKindOfEditorLine() => Ui.OnUiThread(() =>
         {
@@ -345,6 +401,8 @@ namespace SelsaRa.Tests
         }
 
         static ListBox Lines(ProHunts form) => Ui.Get<ListBox>(form, "commandListBox");
+
+        static void Menu(ProHunts form, string item) => Ui.Get<ToolStripMenuItem>(form, item).PerformClick();
 
         static string SoundLine(int pilot, params string[] path) => string.Format(R.Ew(), pilot, R.Ex() + string.Join(R.EX(), path));
 

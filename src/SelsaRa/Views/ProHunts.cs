@@ -270,12 +270,14 @@ namespace SelsaRa.Views
                                 catch (Exception ex)
                                 {
                                     Globals.FPLOG.Error(ResourceText.Resources2.EI() + ex.Message);
+                                    throw;
                                 }
                             
                                 MessageBox.Show(currentFilePath + ResourceText.Resources2.Ei(),
                                                 ResourceText.Resources2.EJ(),
                                                 MessageBoxButtons.OK,
                                                 MessageBoxIcon.Information);
+                                unsavedChanges = false;
                             }
                             catch (Exception ex)
                             {
@@ -290,13 +292,16 @@ namespace SelsaRa.Views
                         {
                             SaveAsScript();
                         }
-                        // The flag is cleared even when the write failed above, because that
-                        // failure is only logged.
-                        unsavedChanges = false;
                     }
                     else
                     {
                         SaveAsScript();
+                    }
+                    // A failed or cancelled save keeps the form open with its lines.
+                    if (unsavedChanges)
+                    {
+                        e.Cancel = true;
+                        return;
                     }
                 }
             }
@@ -377,8 +382,8 @@ namespace SelsaRa.Views
         }
 
         /// <summary>
-        /// Saves pending changes to the current file, or asks for a new file, and then always
-        /// clears the script. A failed or cancelled save still loses the unsaved lines.
+        /// Saves pending changes to the current file, or asks for a new file, and then clears the
+        /// script. A failed or cancelled save keeps the unsaved lines.
         /// </summary>
         private void NewToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -403,6 +408,7 @@ namespace SelsaRa.Views
                         catch (Exception ex)
                         {
                             Globals.FPLOG.Error(ResourceText.Resources2.EI() + ex.Message);
+                            throw;
                         }
 
                         MessageBox.Show(currentFilePath + ResourceText.Resources2.Ei(),
@@ -425,6 +431,10 @@ namespace SelsaRa.Views
                     // If there's no current file, prompt for a file location instead.
                     SaveAsScript();
                 }
+                if (unsavedChanges)
+                {
+                    return;
+                }
             }
 
             commandListBox.Items.Clear();
@@ -433,8 +443,8 @@ namespace SelsaRa.Views
         }
 
         /// <summary>
-        /// unsavedChanges is cleared at the end even when the save dialog is cancelled or the write
-        /// fails.
+        /// unsavedChanges is cleared only when the write succeeded; a cancelled save dialog or a
+        /// failed write keeps it.
         /// </summary>
         private void SaveToolStripSave_Click(object sender, EventArgs e)
         {
@@ -461,12 +471,14 @@ namespace SelsaRa.Views
                     catch (Exception ex)
                     {
                         Globals.FPLOG.Error(ResourceText.Resources2.EI() + ex.Message);
+                        throw;
                     }
 
                     MessageBox.Show(currentFilePath + ResourceText.Resources2.Ei(),
                                     ResourceText.Resources2.EJ(),
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Information);
+                    unsavedChanges = false;
                 }
                 catch (Exception ex)
                 {
@@ -482,16 +494,24 @@ namespace SelsaRa.Views
                 // If there's no current file, prompt for a file location instead.
                 SaveAsScript();
             }
-            unsavedChanges = false;
         }
 
         /// <summary>
         /// Loads a script and asks the resolver whether any referenced sounds map to other files on
         /// the drive. The user may accept the replacements, and the run-time estimate is then
-        /// refreshed.
+        /// refreshed. Unsaved changes are offered for saving first; a failed or cancelled save opens
+        /// nothing.
         /// </summary>
         private void fileToolStripOpen_Click(object sender, EventArgs e)
         {
+            if (unsavedChanges && TwoButtonPrompt.Show(ResourceText.Resources2.dc(), ResourceText.Resources2.dD(), ResourceText.Resources2.dd()) == DialogResult.Yes)
+            {
+                SaveToolStripSave_Click(sender, e);
+                if (unsavedChanges)
+                {
+                    return;
+                }
+            }
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
                 ofd.Filter = ResourceText.Resources2.EL();
@@ -556,8 +576,9 @@ namespace SelsaRa.Views
                                 {
                                     // Only the first matching key is replaced in each line, and
                                     // every occurrence of it in that line. A line that matches a
-                                    // second key keeps that second reference.
-                                    if (line.Contains(kvp.Key))
+                                    // second key keeps that second reference. A sound left unresolved
+                                    // (the marker) keeps its path.
+                                    if (line.Contains(kvp.Key) && kvp.Value != ResourceText.Resources2.vN())
                                     {
                                         string updatedSound = line.Replace(kvp.Key, kvp.Value);
                                         commandListBox.Items.Add(updatedSound); // Add updated sound
@@ -665,10 +686,11 @@ namespace SelsaRa.Views
                         catch (Exception ex)
                         {
                             Globals.FPLOG.Error(ResourceText.Resources2.ET() + ex.Message);
+                            throw;
                         }
  
-                        // The success message is shown even when WriteAllLines failed, because
-                        // that exception is caught and only logged above.
+                        // A failed write is passed on to the error message below, so the success
+                        // message, the cleared flag and the new current file follow only a write.
                         MessageBox.Show(ResourceText.Resources2.Et(),
                                         ResourceText.Resources2.EJ(),
                                         MessageBoxButtons.OK,
@@ -1265,6 +1287,7 @@ namespace SelsaRa.Views
                             catch (Exception ex)
                             {
                                 Globals.FPLOG.Error(ResourceText.Resources2.ET() + ex.Message);
+                                throw;
                             }
 
                             MessageBox.Show(currentFilePath + ResourceText.Resources2.Ei(),
@@ -1286,9 +1309,12 @@ namespace SelsaRa.Views
                     }
                     else
                     {
-                        // The list is cleared even if the save dialog was cancelled, so a
-                        // cancelled save loses the lines.
+                        // A cancelled or failed save keeps the lines.
                         SaveAsScript();
+                        if (unsavedChanges)
+                        {
+                            return;
+                        }
                         commandListBox.Items.Clear();
                         currentFilePath = null;
                         unsavedChanges = false;
