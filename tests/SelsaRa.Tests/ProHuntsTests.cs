@@ -84,6 +84,32 @@ namespace SelsaRa.Tests
             Close(form);
         });
 
+        // Play and Sound length with no sound clicked, empty space clicked, a folder, or a type the
+        // preview cannot play only warn, and both buttons stay enabled.
+        [Fact]
+        public void PreviewWarnsWithoutAPlayableSound() => Ui.OnUiThread(() =>
+        {
+            ProHunts form = NewForm(Device.Value);
+            Button play = Ui.Get<Button>(form, "PlayButton"), length = Ui.Get<Button>(form, "SoundLengthButton");
+            TreeView tree = Ui.Get<TreeView>(form, "treeView1");
+            Ui.Shown.Clear();
+            Ui.With(f => f.Close(), () =>
+            {
+                play.PerformClick();
+                Ui.Call(tree, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, tree.ClientSize.Height - 2, 0));
+                play.PerformClick();
+                length.PerformClick();
+                ClickNode(form, "Crow");
+                length.PerformClick();
+                ClickNode(form, "Crow Fight.mp3");
+                play.PerformClick();
+            });
+            Assert.True(play.Enabled && length.Enabled);
+            Assert.False(Ui.Get<bool>(form, "isSoundPlaying"));
+            Assert.Equal(new[] { R.EV() + ": " + R.Ev(), R.EV() + ": " + R.Ev(), R.aH() + ": " + R.FN(), R.aH() + ": " + R.Fo() + R.I() + R.FO() }, Ui.Shown);
+            Close(form);
+        });
+
         // Job 9: the script's two channels store, play (looping), pause, resume and stop; Stop cancels the wait.
         [Fact]
         public void RunningAScriptDrivesBothChannelsUntilStopped() => Ui.OnUiThread(() =>

@@ -234,6 +234,7 @@ namespace SelsaRa.Views
                 {
                     audioPlayer.StopAudio();
                     TestNukeAudioStream();
+                    playbackTimer.Stop();
                 }
                 catch (Exception) { /* Do nothing */ }
             }
@@ -1957,11 +1958,11 @@ namespace SelsaRa.Views
 
         /// <summary>
         /// Works only when exactly one node was clicked. The length comes back in minutes and is
-        /// shown as minutes and seconds.
+        /// shown as minutes and seconds. A folder or an unsupported file type shows a warning.
         /// </summary>
         private void SoundLengthButton_Click(object sender, EventArgs e)
         {
-            if (selectedNodes.Count == 1)
+            if (selectedNodes.Count == 1 && selectedNodes[0] != null)
             {
                 // FullPath joins node texts with the tree's PathSeparator. Combined with the drive
                 // path it points at the real file only when the tree mirrors the drive layout from
@@ -1972,10 +1973,18 @@ namespace SelsaRa.Views
                 // Rounded to two decimals first. For example 2.75 minutes gives 2 minutes and
                 // round(0.45 * 100) = 45 seconds. A value like 2.995 rounds to 3.00, so the
                 // display never shows 60 seconds.
-                double length = Math.Round(GetAudioLength(filePath), 2);
-                int minutes = (int)length;
-                int seconds = (int)Math.Round((length - minutes) * 60);
-                ProHuntSoundLengthTextBox.Text = string.Format(ResourceText.Resources2.FM(), minutes, seconds);
+                try
+                {
+                    double length = Math.Round(GetAudioLength(filePath), 2);
+                    int minutes = (int)length;
+                    int seconds = (int)Math.Round((length - minutes) * 60);
+                    ProHuntSoundLengthTextBox.Text = string.Format(ResourceText.Resources2.FM(), minutes, seconds);
+                }
+                catch (NotSupportedException ex)
+                {
+                    ProHuntSoundLengthTextBox.Text = string.Empty;
+                    MessageBox.Show(ex.Message, ResourceText.Resources2.aH(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
                 SoundLengthButton.Enabled = true;
             }
         }
@@ -2016,11 +2025,16 @@ namespace SelsaRa.Views
         /// </summary>
         private void PlayProHuntsSound(object sender, EventArgs e)
         {
+            // selectedNodes is filled only by a mouse click on the tree, and a click on empty
+            // space stores null. Either way there is no sound to play.
+            if (selectedNodes.FirstOrDefault() == null)
+            {
+                MessageBox.Show(ResourceText.Resources2.Ev(), ResourceText.Resources2.EV(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             DisablePlayButton();
             InitTimer();
             Converter audioFormats = new Converter();
-            // selectedNodes is filled only by a mouse click on the tree. With no click yet, index
-            // 0 throws.
             string fileToPlay = Path.Combine(gameCall.TargetDrivePath, selectedNodes[0].FullPath);
             string extension = Path.GetExtension(fileToPlay).ToLower();
 
@@ -2047,6 +2061,8 @@ namespace SelsaRa.Views
                             ResourceText.Resources2.aH(),
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Warning);
+                EnablePlayButton();
+                return;
             }
             // Continue with playing code
 
@@ -2068,11 +2084,12 @@ namespace SelsaRa.Views
         }
 
         /// <summary>
-        /// A new timer is created for every preview. The one from an earlier preview is not stopped
-        /// or disposed here.
+        /// A new timer is created for every preview. The one from an earlier preview is disposed,
+        /// which also stops it.
         /// </summary>
         private void InitTimer()
         {
+            playbackTimer?.Dispose();
             playbackTimer = new Timer();
             // A 100 ms tick keeps the elapsed-time box close to real time without much UI work.
             playbackTimer.Interval = 100; // Update every 1/10 of a second
