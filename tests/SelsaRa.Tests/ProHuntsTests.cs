@@ -315,17 +315,22 @@ namespace SelsaRa.Tests
             Assert.Equal(TimeSpan.Zero, form.CalculateTotalWaitDuration(new ListBox()));
         });
 
-        // A repeat line replays the lines since the previous repeat line (or the start) that many more times.
+        // A repeat line replays the lines since the previous repeat line (or the start) that many more times;
+        // with no line between (first line, or right after another repeat line) it does nothing, and a
+        // failing line (a play with no sound stored) still ends its pass.
         [Fact]
         public void RepeatLinesReplayTheBlockAboveThem() => Ui.OnUiThread(() =>
         {
             ProHunts form = new ProHunts(Ui.GameCallFor(Device.Value));
             var list = new ListBox();
-            list.Items.AddRange(new[] { "a", R.fG() + " 2", "b", "c", R.fG() + " 3", "d", R.fG() + " 0" }
+            string repeat = R.fG() + " ";
+            list.Items.AddRange(new[] { repeat + 2, "a", repeat + 2, "b", "c", repeat + 3, repeat + 2, "d", repeat + 0, "e", string.Format(R.eb(), 2), repeat + 1 }
                 .Select(l => l.Length > 1 ? l : string.Format(R.Ew(), 1, l)).ToArray());
             TextWriter console = Console.Out;
             var log = new StringWriter();
             Console.SetOut(log);
+            // A run stuck in a loop is cancelled, so the test fails instead of hanging.
+            Task.Delay(1000).ContinueWith(t => Ui.Get<System.Threading.CancellationTokenSource>(form, "_cts").Cancel());
             try
             {
                 Task run = form.ProcessCommandsAsync(list);
@@ -336,7 +341,7 @@ namespace SelsaRa.Tests
                 Console.SetOut(console);
             }
             var stored = log.ToString().Split('\n').Where(l => l.StartsWith(R.Fr())).Select(l => l.Substring(R.Fr().Length).Trim());
-            Assert.Equal("a a a b c b c b c b c d".Split(' '), stored);
+            Assert.Equal("a a a b c b c b c b c d e e".Split(' '), stored);
         });
 
         [Fact]

@@ -2310,6 +2310,7 @@ namespace SelsaRa.Views
                                 ResourceText.Resources2.aH(),
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
+                    return;
                 }
                 try
                 {
@@ -2376,6 +2377,7 @@ namespace SelsaRa.Views
                                 ResourceText.Resources2.aH(),
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Warning);
+                    return;
                 }
                 try
                 {
@@ -2595,8 +2597,10 @@ namespace SelsaRa.Views
                     if (commandName.Command.ToUpper() == ResourceText.Resources2.fG())
                     {
                         // A count that is not a number, or is zero or less, leaves the line as a
-                        // no-op. Execution then simply falls through to the next line.
-                        if (int.TryParse(commandName.Identifier, out int loopIterations) && loopIterations > 0)
+                        // no-op, and so does an empty block (a repeat line first in the script or
+                        // right after another one). Execution then simply falls through to the
+                        // next line.
+                        if (int.TryParse(commandName.Identifier, out int loopIterations) && loopIterations > 0 && FindCommandBoundary(lines, i) < i)
                         {
                             // Despite its name, this holds the first line of the repeated block:
                             // the line after the previous repeat line, or 0 if there is none.
@@ -2609,7 +2613,13 @@ namespace SelsaRa.Views
                     }
                     else
                     {
-                        await ExecuteCommandAsync(commandName);
+                        // A line that fails still ends its pass of a block below, so the repeat
+                        // line is not reached with its frame still open.
+                        try
+                        {
+                            await ExecuteCommandAsync(commandName);
+                        }
+                        catch (Exception) { /* Do nothing */ }
 
                         // Only the innermost frame is checked, and only against the line just
                         // above its repeat line. A block therefore ends on the last command before
