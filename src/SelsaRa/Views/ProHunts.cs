@@ -733,12 +733,12 @@ namespace SelsaRa.Views
         {
             if (commandListBox.SelectedIndex != -1)
             {
-                commandListBox.Items.RemoveAt(commandListBox.SelectedIndex);
+                // After RemoveAt the ListBox has no selection, so the index is kept from before.
+                int index = commandListBox.SelectedIndex;
+                commandListBox.Items.RemoveAt(index);
                 if (commandListBox.Items.Count > 0)
                 {
-                    // After RemoveAt the ListBox has no selection, so SelectedIndex is -1 here.
-                    // Math.Min then gives -1 and the list stays unselected.
-                    commandListBox.SelectedIndex = Math.Min(commandListBox.SelectedIndex, commandListBox.Items.Count - 1);
+                    commandListBox.SelectedIndex = Math.Min(index, commandListBox.Items.Count - 1);
                 }
                 unsavedChanges = true;
             }
@@ -791,9 +791,9 @@ namespace SelsaRa.Views
             }
             else
             {
-                // This insert does not set unsavedChanges or move the selection. The caller for
-                // channel 1 sets the flag itself.
+                // This insert does not move the selection.
                 commandListBox.Items.Insert(startIndex, playCommand);
+                unsavedChanges = true;
             }
 
             // Inserting a channel 1 sound counts as opening a script, so the channel 1 and general
