@@ -275,7 +275,7 @@ namespace SelsaRa.Tests
             var form = new ProHunts(gameCall);
             form.Show();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-            string moved = @"PROCEDURE CLASSLIB=X:\sounds\Crow Caw_wav", gone = @"PROCEDURE CLASSLIB=X:\sounds\Gone.wav";
+            string moved = @"PROCEDURE CLASSLIB=X:\sounds\Crow C4w.wav", gone = @"PROCEDURE CLASSLIB=X:\sounds\Gone.wav";
             File.WriteAllLines(file, new[] { moved, gone });
             Ui.With(f => { if (f is TwoButtonPrompt) Ui.Press(f, R.EO()); else Answer(f, file); }, () => Menu(form, "openToolStripMenuItem"));
             Assert.NotEqual(moved, Lines(form).Items[0]);
