@@ -20,7 +20,7 @@ namespace AudioConversion
 	{
 		public static string CurrentFilePath;
 		static BackgroundWorker backgroundWorker = new BackgroundWorker();
-		static ConverterProgress cfrmm = new ConverterProgress();
+		static ConverterProgress progressForm = new ConverterProgress();
 
 		public static BackgroundWorker GetWorker()
 		{
@@ -34,12 +34,12 @@ namespace AudioConversion
 
 		public static ConverterProgress GetProgressForm()
 		{
-			return cfrmm;
+			return progressForm;
 		}
 
 		public static void SetProgressForm(ConverterProgress form)
 		{
-			cfrmm = form;
+			progressForm = form;
 		}
 
 		/// <summary>
@@ -110,17 +110,17 @@ namespace AudioConversion
 			if (File.Exists(file))
 			{
 				FileHelper.BackupFile(file);
-				string backupLoc = FileHelper.CreateTempDirectory();
+				string tempDirectory = FileHelper.CreateTempDirectory();
 				String tmp_file;
 				// Not my original idea.
 				// This sequence is inherited logic describing how to generate an .fxp sound file.
-				if (backupLoc.Equals(null))
+				if (tempDirectory.Equals(null))
 				{
 					tmp_file = ReplaceExtension(file, GPP_STRINGS._FXP_TMP);
 				}
 				else
 				{
-					tmp_file = Path.Combine(backupLoc, ReplaceExtension(Path.GetFileName(file), GPP_STRINGS._FXP_TMP));
+					tmp_file = Path.Combine(tempDirectory, ReplaceExtension(Path.GetFileName(file), GPP_STRINGS._FXP_TMP));
 				}
 				String out_file = ReplaceExtension(file, GPP_STRINGS._FXP_FILE_EXTENSION);
 
@@ -138,11 +138,9 @@ namespace AudioConversion
 						// 0x3A becomes 0xA3.
 						foreach (byte b in readBuffer)
 						{
-							byte newByte;
 							int left = (b << 4) & 0xF0;
 							int right = ((b >> 4) & 0xF);
-							newByte = (byte)(left | right);
-							writeBuffer[i] = newByte;
+							writeBuffer[i] = (byte)(left | right);
 							i++;
 						}
 						// The file is opened in Append mode, so a leftover temp file from an
@@ -187,7 +185,7 @@ namespace AudioConversion
 
 					if (deleteAfter && !new_file.Equals(null))
 					{
-						ConvertToComFxp(out_file, new_file);
+						ConvertWavToFxp(out_file, new_file);
 					}
 				}
 			}
@@ -209,10 +207,10 @@ namespace AudioConversion
 			}
 		}
 
-		private static void ConvertToComFxp(string infile, string outfile)
+		private static void ConvertWavToFxp(string infile, string outfile)
 		{
 			// Read file and swap nibbles of each byte
-			String head_file = ReplaceExtension(infile, GPP_STRINGS._FXP_FILE_EXTENSION);
+			String fxpFile = ReplaceExtension(infile, GPP_STRINGS._FXP_FILE_EXTENSION);
 			byte[] readBuffer = new byte[1024];
 			byte[] writeBuffer = new byte[1024];
 			using (FileStream readStream = File.OpenRead(infile))
@@ -223,14 +221,12 @@ namespace AudioConversion
 					int i = 0;
 					foreach (byte b in readBuffer)
 					{
-						byte newByte;
 						int left = (b << 4) & 0xF0;
 						int right = ((b >> 4) & 0xF);
-						newByte = (byte)(left | right);
-						writeBuffer[i] = newByte;
+						writeBuffer[i] = (byte)(left | right);
 						i++;
 					}
-					using (FileStream writeStream = new FileStream(head_file, FileMode.Append))
+					using (FileStream writeStream = new FileStream(fxpFile, FileMode.Append))
 					{
 						writeStream.Write(writeBuffer, 0, bytesRead);
 					}
@@ -239,12 +235,12 @@ namespace AudioConversion
 			try
 			{
 				// Writable copy to the X360. Remove temps on conversion.
-				File.Copy(head_file, outfile, true);
+				File.Copy(fxpFile, outfile, true);
 				string toCleanup = Path.GetDirectoryName(infile);
 				if (Directory.Exists(toCleanup))
 				{
 					// This deletes the whole folder that holds the intermediate WAV, including
-					// head_file, after it has been copied to outfile.
+					// fxpFile, after it has been copied to outfile.
 					Directory.Delete(toCleanup, true);
 				}
 			}
@@ -288,9 +284,7 @@ namespace AudioConversion
 			}
 			catch (Exception ex)
 			{
-				System.Windows.Forms.MessageBoxButtons msgButton = System.Windows.Forms.MessageBoxButtons.OK;
-				System.Windows.Forms.MessageBoxIcon msgIcon = System.Windows.Forms.MessageBoxIcon.Warning;
-				System.Windows.Forms.MessageBox.Show(GPP_STRINGS.AC_UNSUPPORTED_FMT_ERROR, GPP_STRINGS.AC_UNSUPPORTED_FMT_DESC, msgButton, msgIcon);
+				System.Windows.Forms.MessageBox.Show(GPP_STRINGS.AC_UNSUPPORTED_FMT_ERROR, GPP_STRINGS.AC_UNSUPPORTED_FMT_DESC, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				Globals.FPLOG.Error(GPP_STRINGS.AC_UNEXPECTED_ERROR + ex.Message);
 				return TimeSpan.Zero;
 			}
@@ -301,24 +295,22 @@ namespace AudioConversion
 			try
 			{
 				using (System.IO.MemoryStream ms = new System.IO.MemoryStream(data))
-				using (var wavreader = new NAudio.Wave.Mp3FileReader(ms))
+				using (var mp3Reader = new NAudio.Wave.Mp3FileReader(ms))
 				{
-					return wavreader.TotalTime;
+					return mp3Reader.TotalTime;
 				}
 			}
 			catch (Exception ex)
 			{
-				System.Windows.Forms.MessageBoxButtons msgButton = System.Windows.Forms.MessageBoxButtons.OK;
-				System.Windows.Forms.MessageBoxIcon msgIcon = System.Windows.Forms.MessageBoxIcon.Warning;
-				System.Windows.Forms.MessageBox.Show(GPP_STRINGS.AC_SPEC_FORMAT_ERROR, GPP_STRINGS.AC_UNSUPPORTED_FMT_DESC, msgButton, msgIcon);
+				System.Windows.Forms.MessageBox.Show(GPP_STRINGS.AC_SPEC_FORMAT_ERROR, GPP_STRINGS.AC_UNSUPPORTED_FMT_DESC, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				Globals.FPLOG.Error(GPP_STRINGS.AC_SPEC_FORMAT_ERROR2 + ex.Message);
 				return TimeSpan.Zero;
 			}
 		}
 
-		public byte[] ReadNibbleSwapped(string filenme)
+		public byte[] ReadNibbleSwapped(string fileName)
 		{
-			byte[] contents = File.ReadAllBytes(filenme);
+			byte[] contents = File.ReadAllBytes(fileName);
 			byte[] newcontents = new byte[contents.Length];
 
 			for (int i = 0; i < contents.Length; i++)
@@ -330,16 +322,16 @@ namespace AudioConversion
 
 			return newcontents;
 		}
-		public byte[] ReadXorDecoded(string filenme, byte secondByte)
+		public byte[] ReadXorDecoded(string fileName, byte key)
 		{
-			byte[] contents = File.ReadAllBytes(filenme);
+			byte[] contents = File.ReadAllBytes(fileName);
 			byte[] newcontents = new byte[contents.Length];
 
 			for (int i = 0; i < contents.Length; i++)
 			{
 				// XOR with the same byte is its own inverse, so encoding and decoding use the same
 				// operation.
-				newcontents[i] = (byte)(contents[i] ^ secondByte);
+				newcontents[i] = (byte)(contents[i] ^ key);
 			}
 
 			return newcontents;

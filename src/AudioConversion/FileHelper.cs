@@ -59,19 +59,19 @@ namespace AudioConversion
             }
 
             // Plain concatenation, so _converterBackup has to end with a path separator.
-            string destinationLiteFile = SelsaRa.Globals._converterBackup + Path.GetFileName(filePath);
+            string destinationFile = SelsaRa.Globals._converterBackup + Path.GetFileName(filePath);
 
             // A name clash gets a Unix-seconds prefix; two backups of the same name within one
             // second still overwrite each other.
-            if (File.Exists(destinationLiteFile))
+            if (File.Exists(destinationFile))
             {
                 long timestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-                destinationLiteFile = SelsaRa.Globals._converterBackup + timestamp + ResourceText.Resources2.GetModelBackup() + Path.GetFileName(filePath);
+                destinationFile = SelsaRa.Globals._converterBackup + timestamp + ResourceText.Resources2.GetModelBackup() + Path.GetFileName(filePath);
             }
 
             // Overwrite is on, so a repeated timestamped name replaces the older copy instead of
             // throwing.
-            File.Copy(filePath, destinationLiteFile, true);
+            File.Copy(filePath, destinationFile, true);
         }
     }
 }

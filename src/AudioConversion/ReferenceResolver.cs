@@ -60,26 +60,25 @@ namespace AudioConversion
         {
             if (File.Exists(this._fileName))
             {
-                string[] array = File.ReadAllLines(this._fileName);
-                foreach (string item in array)
+                foreach (string line in File.ReadAllLines(this._fileName))
                 {
-                    if (item.StartsWith("PROCEDURE CLASSLIB="))
+                    if (line.StartsWith("PROCEDURE CLASSLIB="))
                     {
-                        Match match = Regex.Match(item, "PROCEDURE CLASSLIB=(.+)");
+                        Match match = Regex.Match(line, "PROCEDURE CLASSLIB=(.+)");
                         if (match.Success)
                         {
                             // Every "..\" is replaced with the base directory, so baseDirectory
                             // should end with a separator. For example, "..\lib\a.dll" with base
                             // "C:\p\" becomes "C:\p\lib\a.dll".
-                            string text = match.Groups[1].Value.Replace("..\\", this._baseDirectory);
+                            string libraryPath = match.Groups[1].Value.Replace("..\\", this._baseDirectory);
                             // A "*" in the stored path stands for ".".
-                            text = text.Replace("*", ".");
+                            libraryPath = libraryPath.Replace("*", ".");
                             try
                             {
-                                if (!File.Exists(text))
+                                if (!File.Exists(libraryPath))
                                 {
-                                    string fileName = text.Substring(text.LastIndexOf('\\') + 1);
-                                    this.FindReplacement(fileName, text);
+                                    string fileName = libraryPath.Substring(libraryPath.LastIndexOf('\\') + 1);
+                                    this.FindReplacement(fileName, libraryPath);
                                 }
                             }
                             catch (Exception ex)
@@ -94,8 +93,7 @@ namespace AudioConversion
 
         public void AddResolvedFile(string original, string replacement)
         {
-            string resolved = replacement ?? string.Empty;
-            this._resolvedFiles[original] = resolved;
+            this._resolvedFiles[original] = replacement ?? string.Empty;
         }
         private void FindReplacement(string fileName, string path)
         {
@@ -111,17 +109,16 @@ namespace AudioConversion
             string[] files = Directory.GetFiles(this._baseDirectory, pattern, SearchOption.AllDirectories);
             if (files.Length != 0)
             {
-                string[] array = files;
                 // With several matches, each one overwrites the same key, so the last file found
                 // wins.
-                foreach (string text in array)
+                foreach (string foundFile in files)
                 {
-                    if (File.Exists(text))
+                    if (File.Exists(foundFile))
                     {
-                        Console.WriteLine("Replacing Location: Old (" + this.StripDrive(text));
+                        Console.WriteLine("Replacing Location: Old (" + this.StripDrive(foundFile));
                         // Keys here have the drive stripped. The key in the no-match branch below
                         // keeps the full path.
-                        this.AddResolvedFile(this.StripDrive(path), this.StripDrive(text));
+                        this.AddResolvedFile(this.StripDrive(path), this.StripDrive(foundFile));
                     }
                 }
             }
