@@ -80,7 +80,7 @@ public class GameCall
 	public struct X360_SPECS
 	{
 		public int MaxFiles() { return 2500; }
-		public int MaxPrimaryCategorys() { return 100; }
+		public int MaxPrimaryCategories() { return 100; }
 		public int MaxSubCategories() { return 100; }
 		public int MaxFoxpilotFiles() { return 500; }
 	}
@@ -290,22 +290,22 @@ public class GameCall
 
 	public string CheckFileCountMax()
 	{
-		var s = new GameCall.X360_SPECS();
-		if (TotalFilesCount > s.MaxFiles())
+		var specs = new GameCall.X360_SPECS();
+		if (TotalFilesCount > specs.MaxFiles())
 		{
 			Console.WriteLine(GPP_STRINGS.GC_SELECTION_EXCEEDS);
-			return string.Format(GPP_STRINGS.GC_FILE_COUNT_NOTE, TotalFilesCount, s.MaxFiles());
+			return string.Format(GPP_STRINGS.GC_FILE_COUNT_NOTE, TotalFilesCount, specs.MaxFiles());
 		}
 		return null;
 	}
 
 	public string CheckPrimaryCategories()
 	{
-		var s = new GameCall.X360_SPECS();
-		if (TotalTopDirectories > s.MaxPrimaryCategorys())
+		var specs = new GameCall.X360_SPECS();
+		if (TotalTopDirectories > specs.MaxPrimaryCategories())
 		{
 			return string.Format(GPP_STRINGS.GC_MAXCAT_SELECTION_RULES,
-				s.MaxPrimaryCategorys(),
+				specs.MaxPrimaryCategories(),
 				TotalTopDirectories);
 		}
 		return null;

@@ -33,14 +33,14 @@ typedef struct {
 	uint32_t flags;
 	uint32_t credentialType;
 	wchar16 *targetName;
-	wchar16 *targetAlias;
+	wchar16 *comment;
 	uint32_t lastWrittenLow, lastWrittenHigh;
 	uint32_t credentialBlobSize;
 	uint8_t *credentialBlob;
 	uint32_t persist;
 	uint32_t attributeCount;
 	void *attributes;
-	wchar16 *comment;
+	wchar16 *targetAlias;
 	wchar16 *userName;
 } Credential;
 

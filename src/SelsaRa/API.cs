@@ -18,7 +18,7 @@ namespace SelsaRa
             /// resource values later on is never seen.
             /// </summary>
             private static string LoginURL = ResourceText.Resources2.GetLoginURL();
-            private static string soundPackCollection = ResourceText.Resources2.Getsoundpack_collection_api();
+            private static string SoundPackCollectionURL = ResourceText.Resources2.Getsoundpack_collection_api();
             private static string DLCURL = ResourceText.Resources2.GetDLCURL();
         private System.Net.Http.HttpClient httpClient;
         /// <summary>
@@ -110,7 +110,7 @@ namespace SelsaRa
 
                 // The status code is not checked, so an error body goes to the deserializer and
                 // usually ends in the catch below.
-                var response = await httpClient.GetAsync(soundPackCollection);
+                var response = await httpClient.GetAsync(SoundPackCollectionURL);
 
                 var jsonResponse = await response.Content.ReadAsStringAsync();
 
@@ -119,9 +119,7 @@ namespace SelsaRa
                     PropertyNameCaseInsensitive = true
                 };
 
-                var collectionResponse = JsonSerializer.Deserialize<CollectionResponse>(jsonResponse, options);
-
-                return collectionResponse;
+                return JsonSerializer.Deserialize<CollectionResponse>(jsonResponse, options);
             }
             catch
             {
@@ -150,9 +148,7 @@ namespace SelsaRa
 
                 // No options are passed here, so property matching is case-sensitive, unlike the
                 // catalogue call.
-                var responseObject = JsonSerializer.Deserialize<LoginResponse>(responseString);
-
-                return responseObject;
+                return JsonSerializer.Deserialize<LoginResponse>(responseString);
             }
             catch (HttpRequestException e)
             {

@@ -90,7 +90,7 @@ namespace SelsaRa
             var lines = new List<string>
             {
                 "Sound files: " + gameCall.TotalFilesCount + " of " + specs.MaxFiles(),
-                "Categories: " + gameCall.TotalTopDirectories + " of " + specs.MaxPrimaryCategorys(),
+                "Categories: " + gameCall.TotalTopDirectories + " of " + specs.MaxPrimaryCategories(),
                 "Free space: " + (gameCall.GetAvailableDiskSpace() / (1024 * 1024)).ToString("0.0") + " MB",
                 "Files in the device folder: " + gameCall.GetTotalFoxpilotFiles() + " of " + specs.MaxFoxpilotFiles()
             };

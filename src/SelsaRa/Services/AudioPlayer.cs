@@ -12,14 +12,14 @@ namespace SelsaRa.Services
     /// </summary>
     public class AudioPlayer
     {
-            private Views.ProHunts ProHunsInstance;
+            private Views.ProHunts ProHuntsInstance;
             private IWavePlayer wavePlayer;
             private WaveStream audioFileReader;
 
 
             public AudioPlayer(Views.ProHunts ph)
             {
-                ProHunsInstance = ph;
+                ProHuntsInstance = ph;
             }
             #region Sound Pack Audio Player Functions
 
@@ -114,22 +114,22 @@ namespace SelsaRa.Services
                 // The progress monitor sees the end of the reader before the output has played
                 // what it has buffered, so it waits on its own thread; the player's event comes
                 // when the sound has ended and runs on the UI thread, which must not sleep.
-                if (ProHunsInstance.InvokeRequired) Thread.Sleep(1000);
+                if (ProHuntsInstance.InvokeRequired) Thread.Sleep(1000);
 
                 // On a background thread only the timer and button are reset; the playing check
                 // and stream cleanup run only on the UI thread.
-                if (ProHunsInstance.InvokeRequired)
+                if (ProHuntsInstance.InvokeRequired)
                 {
-                    ProHunsInstance.Invoke(new Action(ProHunsInstance.playbackTimer.Stop));
-                    ProHunsInstance.Invoke(new Action(ProHunsInstance.EnablePlayButton));
+                    ProHuntsInstance.Invoke(new Action(ProHuntsInstance.playbackTimer.Stop));
+                    ProHuntsInstance.Invoke(new Action(ProHuntsInstance.EnablePlayButton));
                 }
                 else
                 {
-                    if (ProHunsInstance.IsRegularSoundPlaying())
+                    if (ProHuntsInstance.IsRegularSoundPlaying())
                     {
-                        ProHunsInstance.playbackTimer.Stop();
-                        ProHunsInstance.EnablePlayButton();
-                        ProHunsInstance.TestNukeAudioStream();
+                        ProHuntsInstance.playbackTimer.Stop();
+                        ProHuntsInstance.EnablePlayButton();
+                        ProHuntsInstance.TestNukeAudioStream();
                     }
                 }
             }

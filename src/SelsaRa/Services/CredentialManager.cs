@@ -118,14 +118,14 @@ namespace SelsaRa.Services
             public uint flags;
             public uint credentialType;
             public string targetName;
-            public string targetAlias;
+            public string comment;
             public System.Runtime.InteropServices.ComTypes.FILETIME lastWritten;
             public uint credentialBlobSize;
             public IntPtr credentialBlob;
             public uint persist;
             public uint attributeCount;
             public IntPtr attributes;
-            public string comment;
+            public string targetAlias;
             public string userName;
         }
     }   
