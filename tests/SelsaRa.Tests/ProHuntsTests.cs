@@ -14,7 +14,7 @@ namespace SelsaRa.Tests
 {
     public class ProHuntsTests
     {
-        // Job 7: insert lines through the buttons and dialogs, save as, close with the prompt, reopen.
+        // Insert lines through the buttons and dialogs, save as, close with the prompt, reopen.
         [Fact]
         public void WritingAScriptSavesItAndOpensItAgain() => Ui.OnUiThread(() =>
         {
@@ -52,7 +52,7 @@ namespace SelsaRa.Tests
             Close(form);
         });
 
-        // Job 8: preview a sound: its length, Play with the elapsed time, Stop, and the end of playback.
+        // Preview a sound: its length, Play with the elapsed time, Stop, and the end of playback.
         [Fact]
         public void PreviewShowsLengthPlaysAndStops() => Ui.OnUiThread(() =>
         {
@@ -110,7 +110,7 @@ namespace SelsaRa.Tests
             Close(form);
         });
 
-        // Job 9: the script's two channels store, play (looping), pause, resume and stop; Stop cancels the wait.
+        // The script's two channels store, play (looping), pause, resume and stop; Stop cancels the wait.
         [Fact]
         public void RunningAScriptDrivesBothChannelsUntilStopped() => Ui.OnUiThread(() =>
         {

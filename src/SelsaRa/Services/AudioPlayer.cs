@@ -129,7 +129,7 @@ namespace SelsaRa.Services
                     {
                         ProHuntsInstance.playbackTimer.Stop();
                         ProHuntsInstance.EnablePlayButton();
-                        ProHuntsInstance.TestNukeAudioStream();
+                        ProHuntsInstance.DisposePreviewStream();
                     }
                 }
             }

@@ -29,22 +29,22 @@ namespace SelsaRa.Views
         private List<TreeNode> selectedNodes = new List<TreeNode>();
         private readonly AudioPlayer audioPlayer;
         private CancellationTokenSource _cts;
-        private string Pilot1Resolved;
-        private string Pilot2Resolved;
-        private MemoryStream PilotResoure1;
-        private MemoryStream PilotResoure2;
+        private string pilot1SoundPath;
+        private string pilot2SoundPath;
+        private MemoryStream pilot1Stream;
+        private MemoryStream pilot2Stream;
         private Converter converter = new Converter();
         private bool isProcessing = false;
         private readonly AudioPlayer pilotAudioPlayer1;
         private readonly AudioPlayer pilotAudioPlayer2;
-        private bool isLoopedPlaying = false;
-        private bool isUnloopedPlaying = false;
+        private bool isPilot1Playing = false;
+        private bool isPilot2Playing = false;
         private bool isSoundPlaying = false;
-        private MemoryStream xSound = null;
+        private MemoryStream previewStream = null;
         public Timer playbackTimer;
         public Timer pilotPlaybackTimer;
         private DateTime playbackStartTime;
-        private DateTime comPlaybackStartTime;
+        private DateTime scriptStartTime;
         /// <summary>
         /// Public marker string, not read anywhere in this form.
         /// </summary>
@@ -233,7 +233,7 @@ namespace SelsaRa.Views
                 try
                 {
                     audioPlayer.StopAudio();
-                    TestNukeAudioStream();
+                    DisposePreviewStream();
                     playbackTimer.Stop();
                 }
                 catch (Exception) { /* Do nothing */ }
@@ -517,38 +517,38 @@ namespace SelsaRa.Views
             {
                 ofd.Filter = ResourceText.Resources2.EL();
                 ofd.Title = ResourceText.Resources2.El();
-                bool dataAdded = false;
-                bool localizationFound = false;
+                bool replacementsAccepted = false;
+                bool replacementsFound = false;
 
                 if (ofd.ShowDialog() == DialogResult.OK)
                 {
                     try
                     {
                         string[] linesArray = File.ReadAllLines(ofd.FileName);
-                        ReferenceResolver localization = new ReferenceResolver(ofd.FileName, gameCall.TargetDrivePath, gameCall.DriveLetter);
-                        Dictionary<string, string> returnedData = localization.GetResolvedFiles();
+                        ReferenceResolver resolver = new ReferenceResolver(ofd.FileName, gameCall.TargetDrivePath, gameCall.DriveLetter);
+                        Dictionary<string, string> resolvedFiles = resolver.GetResolvedFiles();
 
-                        if (returnedData != null)
+                        if (resolvedFiles != null)
                         {
                             StringBuilder sb = new StringBuilder();
                             // At least one entry that differs from the resource marker means real
                             // replacements exist. If every entry equals the marker, only a warning
                             // listing them is shown.
-                            if (returnedData.Any(kvp => kvp.Value != ResourceText.Resources2.vN()))
-                                localizationFound = true;
+                            if (resolvedFiles.Any(kvp => kvp.Value != ResourceText.Resources2.vN()))
+                                replacementsFound = true;
 
-                            foreach (var kvp in returnedData)
+                            foreach (var kvp in resolvedFiles)
                             {
                                 sb.AppendLine(ResourceText.Resources2.EM() + kvp.Key);
                                 sb.AppendLine(ResourceText.Resources2.Em() + kvp.Value);
                                 sb.AppendLine();
                             }
 
-                            if (localizationFound)
+                            if (replacementsFound)
                             {
                                 if (TwoButtonPrompt.Show(ResourceText.Resources2.EN() + sb + ResourceText.Resources2.En(), ResourceText.Resources2.EO(), ResourceText.Resources2.Eo()) == DialogResult.Yes)
                                 {
-                                    dataAdded = true;
+                                    replacementsAccepted = true;
                                     gameCall.SetSoundListChanged();
                                 }
                             }
@@ -570,10 +570,10 @@ namespace SelsaRa.Views
                             // Replacements apply only when the user accepted them. Accepting also
                             // marks the script as changed, because the loaded lines then differ
                             // from the file.
-                            if (dataAdded && localizationFound)
+                            if (replacementsAccepted && replacementsFound)
                             {
                                 unsavedChanges = true;
-                                foreach (var kvp in returnedData)
+                                foreach (var kvp in resolvedFiles)
                                 {
                                     // Only the first matching key is replaced in each line, and
                                     // every occurrence of it in that line. A line that matches a
@@ -581,8 +581,7 @@ namespace SelsaRa.Views
                                     // (the marker) keeps its path.
                                     if (line.Contains(kvp.Key) && kvp.Value != ResourceText.Resources2.vN())
                                     {
-                                        string updatedSound = line.Replace(kvp.Key, kvp.Value);
-                                        commandListBox.Items.Add(updatedSound); // Add updated sound
+                                        commandListBox.Items.Add(line.Replace(kvp.Key, kvp.Value)); // Add updated sound
                                         added = true;
                                         break; // Exit the loop once a replacement is done
                                     }
@@ -613,10 +612,10 @@ namespace SelsaRa.Views
                         Pilot2PauseButtonInsert.Enabled = true;
 
                         // Create a TimeSpan from the calculated duration
-                        TimeSpan WaitDurationCalculator = CalculateTotalWaitDuration(commandListBox);
+                        TimeSpan totalWaitDuration = CalculateTotalWaitDuration(commandListBox);
 
                         // Format the duration as HH:mm:ss
-                        string formattedRunTime = string.Format(ResourceText.Resources2.EQ(), (int)WaitDurationCalculator.TotalHours, WaitDurationCalculator.Minutes, WaitDurationCalculator.Seconds);
+                        string formattedRunTime = string.Format(ResourceText.Resources2.EQ(), (int)totalWaitDuration.TotalHours, totalWaitDuration.Minutes, totalWaitDuration.Seconds);
 
                         // Update the label with the formatted time
                         ProHuntTotalRunTimeLabelOutput.Text = formattedRunTime;
@@ -754,15 +753,15 @@ namespace SelsaRa.Views
 
         private void SoundInsertSpecialButton_Click(object sender, EventArgs e)
         {
-            Play(1);
+            InsertSoundCommand(1);
             unsavedChanges = true;
         }
 
         /// <summary>
-        /// Builds a play line for the sound selected in the tree, and enables the matching
+        /// Builds a sound line for the sound selected in the tree, and enables the matching
         /// channel's insert buttons. Folders and an empty selection are refused with a warning.
         /// </summary>
-        private void Play(int pilotNumber)
+        private void InsertSoundCommand(int pilotNumber)
         {
             if (treeView1.SelectedNode == null)
             {
@@ -781,18 +780,18 @@ namespace SelsaRa.Views
             // The path is built from the visible node texts, so it is relative to the tree root
             // and not to the drive.
             string selectedPath = getFullPath(treeView1.SelectedNode);
-            string playCommand = string.Format(ResourceText.Resources2.Ew(), pilotNumber, FormatPlayCommand(selectedPath));
+            string soundCommand = string.Format(ResourceText.Resources2.Ew(), pilotNumber, FormatSoundPath(selectedPath));
             int startIndex = getStartIndex(commandListBox);
-            // When none of the lines starts with the prefix, the new play line goes to the very
+            // When none of the lines starts with the prefix, the new sound line goes to the very
             // top of the script. Otherwise it follows the current selection like any other insert.
             if (startIndex > 0)
             {
-                InsertAtCurrentSelection(playCommand);
+                InsertAtCurrentSelection(soundCommand);
             }
             else
             {
                 // This insert does not move the selection.
-                commandListBox.Items.Insert(startIndex, playCommand);
+                commandListBox.Items.Insert(startIndex, soundCommand);
                 unsavedChanges = true;
             }
 
@@ -842,7 +841,7 @@ namespace SelsaRa.Views
             return path;
         }
 
-        private string FormatPlayCommand(string path)
+        private string FormatSoundPath(string path)
         {
             return ResourceText.Resources2.Ex() + path;
         }
@@ -1072,7 +1071,7 @@ namespace SelsaRa.Views
 
         /// <summary>
         /// The channel 2 handlers skip the fileOpened check. Their buttons start disabled and are
-        /// enabled only by Play(2) or by opening a script.
+        /// enabled only by InsertSoundCommand(2) or by opening a script.
         /// </summary>
         private void Pilot2PlayButtonInsert_Click(object sender, EventArgs e)
         {
@@ -1106,7 +1105,7 @@ namespace SelsaRa.Views
 
         private void Pilot2InsertButton_Click(object sender, EventArgs e)
         {
-            Play(2);
+            InsertSoundCommand(2);
         }
 
         /// <summary>
@@ -1203,9 +1202,8 @@ namespace SelsaRa.Views
                     // The unit text is upper-cased so it matches the command names used by the
                     // player and the run-time estimate.
                     InsertAtCurrentSelection(string.Format(ResourceText.Resources2.eO(), command.ToUpper(), value));
-                    TimeSpan WaitDurationCalculator = CalculateTotalWaitDuration(commandListBox);
-                    string formattedPilotRunTime = string.Format(ResourceText.Resources2.EQ(), (int)WaitDurationCalculator.TotalHours, WaitDurationCalculator.Minutes, WaitDurationCalculator.Seconds);
-                    ProHuntTotalRunTimeLabelOutput.Text = formattedPilotRunTime;
+                    TimeSpan totalWaitDuration = CalculateTotalWaitDuration(commandListBox);
+                    ProHuntTotalRunTimeLabelOutput.Text = string.Format(ResourceText.Resources2.EQ(), (int)totalWaitDuration.TotalHours, totalWaitDuration.Minutes, totalWaitDuration.Seconds);
                 }
             }
         }
@@ -1507,7 +1505,7 @@ namespace SelsaRa.Views
         /// The two choices give four combinations, each mapped to a unit command for channel 1.
         /// Exactly one branch runs, because both indices are always 0 or 1.
         /// </summary>
-        private void Pilot1InsertButton3_Click(object sender, EventArgs e)
+        private void Pilot1UnitButton_Click(object sender, EventArgs e)
         {
             using (Form DriveChanger = new Form())
             {
@@ -1587,12 +1585,12 @@ namespace SelsaRa.Views
         /// The unit and operation are upper-cased before formatting so the script keeps one
         /// spelling whatever the combo text is.
         /// </summary>
-        private void InsertUnitCommand(int Pilot1, string RelativeUnit, string Operation)
+        private void InsertUnitCommand(int unitNumber, string RelativeUnit, string Operation)
         {
-            InsertAtCurrentSelection(string.Format(ResourceText.Resources2.Fc(), Pilot1, RelativeUnit.ToUpper(), Operation.ToUpper()));
+            InsertAtCurrentSelection(string.Format(ResourceText.Resources2.Fc(), unitNumber, RelativeUnit.ToUpper(), Operation.ToUpper()));
         }
 
-        private void Pilot2InsertButton3_Click(object sender, EventArgs e)
+        private void Pilot2UnitButton_Click(object sender, EventArgs e)
         {
             using (Form DriveChanger = new Form())
             {
@@ -1666,7 +1664,7 @@ namespace SelsaRa.Views
             }
         }
 
-        private void Pilot3InsertButton3_Click(object sender, EventArgs e)
+        private void Pilot3UnitButton_Click(object sender, EventArgs e)
         {
             using (Form DriveChanger = new Form())
             {
@@ -1743,7 +1741,7 @@ namespace SelsaRa.Views
         /// <summary>
         /// Inserts one of two fixed unit lines, chosen by the single drop-down.
         /// </summary>
-        private void Pilot1InsertButton5_Click(object sender, EventArgs e)
+        private void CenterUnitButton_Click(object sender, EventArgs e)
         {
             using (Form DriveChanger = new Form())
             {
@@ -1996,24 +1994,24 @@ namespace SelsaRa.Views
         /// </summary>
         public double GetAudioLength(string filePath)
         {
-            Converter audioFormats = new Converter();
+            Converter audioConverter = new Converter();
 
             string extension = Path.GetExtension(filePath).ToLower();
 
             if (extension == ResourceText.Resources2.o())
-                return audioFormats.GetWavDurationFromPath(filePath).TotalMinutes;
+                return audioConverter.GetWavDurationFromPath(filePath).TotalMinutes;
 
             if (extension == ResourceText.Resources2.I())
-                return audioFormats.GetMp3DurationFromBytes(audioFormats.ReadNibbleSwapped(filePath)).TotalMinutes;
+                return audioConverter.GetMp3DurationFromBytes(audioConverter.ReadNibbleSwapped(filePath)).TotalMinutes;
 
             if (extension == ResourceText.Resources2.P())
-                return audioFormats.GetWavDurationFromBytes(audioFormats.ReadXorDecoded(filePath, (byte)0x94)).TotalMinutes;
+                return audioConverter.GetWavDurationFromBytes(audioConverter.ReadXorDecoded(filePath, 0x94)).TotalMinutes;
 
             if (extension == ResourceText.Resources2.Q())
-                return audioFormats.GetWavDurationFromBytes(audioFormats.ReadXorDecoded(filePath, (byte)0x37)).TotalMinutes;
+                return audioConverter.GetWavDurationFromBytes(audioConverter.ReadXorDecoded(filePath, 0x37)).TotalMinutes;
 
             if (extension == ResourceText.Resources2.O() || extension == ResourceText.Resources2.p())
-                return audioFormats.GetWavDurationFromBytes(audioFormats.ReadNibbleSwapped(filePath)).TotalMinutes;
+                return audioConverter.GetWavDurationFromBytes(audioConverter.ReadNibbleSwapped(filePath)).TotalMinutes;
 
             Globals.FPLOG.Error(ResourceText.Resources2.Fm() + extension);
             throw new NotSupportedException(ResourceText.Resources2.FN() + extension);
@@ -2034,25 +2032,25 @@ namespace SelsaRa.Views
             }
             DisablePlayButton();
             InitTimer();
-            Converter audioFormats = new Converter();
+            Converter audioConverter = new Converter();
             string fileToPlay = Path.Combine(gameCall.TargetDrivePath, selectedNodes[0].FullPath);
             string extension = Path.GetExtension(fileToPlay).ToLower();
 
             if (extension == ResourceText.Resources2.o())
             {
-                xSound = new MemoryStream(File.ReadAllBytes(fileToPlay));
+                previewStream = new MemoryStream(File.ReadAllBytes(fileToPlay));
             }
             else if (extension == ResourceText.Resources2.P())
             {
-                xSound = new MemoryStream(audioFormats.ReadXorDecoded(fileToPlay, (byte)0x94));
+                previewStream = new MemoryStream(audioConverter.ReadXorDecoded(fileToPlay, 0x94));
             }
             else if (extension == ResourceText.Resources2.O() || extension == ResourceText.Resources2.p())
             {
-                xSound = new MemoryStream(audioFormats.ReadNibbleSwapped(fileToPlay));
+                previewStream = new MemoryStream(audioConverter.ReadNibbleSwapped(fileToPlay));
             }
             else if (extension == ResourceText.Resources2.Q())
             {
-                xSound = new MemoryStream(audioFormats.ReadXorDecoded(fileToPlay, (byte)0x37));
+                previewStream = new MemoryStream(audioConverter.ReadXorDecoded(fileToPlay, 0x37));
             }
             else
             {
@@ -2066,21 +2064,21 @@ namespace SelsaRa.Views
             }
             // Continue with playing code
 
-            audioPlayer.PlayAudioFromMemoryStream(xSound);
+            audioPlayer.PlayAudioFromMemoryStream(previewStream);
             playbackStartTime = DateTime.Now;
             playbackTimer.Start();
             // Set after playback starts, so closing the form and the stop button know there is a
             // stream to dispose.
             isSoundPlaying = true;
-            audioFormats = null;
+            audioConverter = null;
         }
 
         /// <summary>
         /// Disposes the preview stream. It throws if no preview has ever loaded a stream.
         /// </summary>
-        public void TestNukeAudioStream()
+        public void DisposePreviewStream()
         {
-            xSound.Dispose();
+            previewStream.Dispose();
         }
 
         /// <summary>
@@ -2096,7 +2094,7 @@ namespace SelsaRa.Views
             playbackTimer.Tick += PlaybackTimer_Tick;
         }
 
-        private void InitComTimer()
+        private void InitScriptTimer()
         {
             pilotPlaybackTimer = new Timer();
             pilotPlaybackTimer.Interval = 100; // Update every 1/10 of a second
@@ -2107,7 +2105,7 @@ namespace SelsaRa.Views
         {
             // The display shows wall-clock time since the script started. A paused channel or a
             // wait does not hold it back.
-            TimeSpan playbackDuration = DateTime.Now - comPlaybackStartTime;
+            TimeSpan playbackDuration = DateTime.Now - scriptStartTime;
             ProHuntPILOTsTotalPlaybackBox.Text = playbackDuration.ToString(ResourceText.Resources2.FP());
         }
 
@@ -2145,7 +2143,7 @@ namespace SelsaRa.Views
             {
                 audioPlayer.StopAudio();
                 isSoundPlaying = false;
-                xSound.Dispose();
+                previewStream.Dispose();
                 playbackTimer.Stop();
                 ProHuntSoundPlaybackTextBox.Text = ResourceText.Resources2.Fp();
             }
@@ -2242,20 +2240,20 @@ namespace SelsaRa.Views
         /// Accepts only the two channel names, and anything else throws. The path is kept per
         /// channel until the next store command for that channel overwrites it.
         /// </summary>
-        private void FlushResolvedSoundPath(string sndPlayer, string filePlayer)
+        private void StoreSoundPath(string sndPlayer, string soundPath)
         {
             if (sndPlayer != ResourceText.Resources2.FQ() && sndPlayer != ResourceText.Resources2.Fq())
                 throw new ArgumentException(ResourceText.Resources2.FR());
 
             if (sndPlayer == ResourceText.Resources2.FQ())
             {
-                Console.WriteLine(ResourceText.Resources2.Fr() + filePlayer);
-                Pilot1Resolved = filePlayer;
+                Console.WriteLine(ResourceText.Resources2.Fr() + soundPath);
+                pilot1SoundPath = soundPath;
             }
             else
             {
-                Console.WriteLine(ResourceText.Resources2.FS() + filePlayer);
-                Pilot2Resolved = filePlayer;
+                Console.WriteLine(ResourceText.Resources2.FS() + soundPath);
+                pilot2SoundPath = soundPath;
             }
         }
 
@@ -2272,9 +2270,9 @@ namespace SelsaRa.Views
 
             if (sndPlayer == ResourceText.Resources2.FQ())
             {
-                // Pilot1Resolved must have been set by an earlier store command for this channel.
+                // pilot1SoundPath must have been set by an earlier store command for this channel.
                 // Otherwise ResolveSoundPath gets null.
-                string fileToPlay = ResolveSoundPath(Pilot1Resolved, gameCall.TargetDrivePath);
+                string fileToPlay = ResolveSoundPath(pilot1SoundPath, gameCall.TargetDrivePath);
                 string extension = Path.GetExtension(fileToPlay).ToLower();
 
                 Console.WriteLine(ResourceText.Resources2.Ft() + fileToPlay);
@@ -2289,19 +2287,19 @@ namespace SelsaRa.Views
 
                 if (extension == ResourceText.Resources2.o())
                 {
-                    PilotResoure1 = new MemoryStream(File.ReadAllBytes(fileToPlay));
+                    pilot1Stream = new MemoryStream(File.ReadAllBytes(fileToPlay));
                 }
                 else if (extension == ResourceText.Resources2.P())
                 {
-                    PilotResoure1 = new MemoryStream(converter.ReadXorDecoded(fileToPlay, (byte)0x94));
+                    pilot1Stream = new MemoryStream(converter.ReadXorDecoded(fileToPlay, 0x94));
                 }
                 else if (extension == ResourceText.Resources2.O() || extension == ResourceText.Resources2.p())
                 {
-                    PilotResoure1 = new MemoryStream(converter.ReadNibbleSwapped(fileToPlay));
+                    pilot1Stream = new MemoryStream(converter.ReadNibbleSwapped(fileToPlay));
                 }
                 else if (extension == ResourceText.Resources2.Q())
                 {
-                    PilotResoure1 = new MemoryStream(converter.ReadXorDecoded(fileToPlay, (byte)0x37));
+                    pilot1Stream = new MemoryStream(converter.ReadXorDecoded(fileToPlay, 0x37));
                 }
                 else
                 {
@@ -2316,15 +2314,15 @@ namespace SelsaRa.Views
                 {
                     // The running sound on this channel is stopped before the new stream starts,
                     // so only one sound plays per channel.
-                    if (isLoopedPlaying)
+                    if (isPilot1Playing)
                     {
                         Console.WriteLine(ResourceText.Resources2.Fv());
                         pilotAudioPlayer1.StopAudio();
                     }
 
                     Console.WriteLine(ResourceText.Resources2.FW());
-                    pilotAudioPlayer1.PlayAudioFromMemoryStreamWithLooping(PilotResoure1);
-                    isLoopedPlaying = true;
+                    pilotAudioPlayer1.PlayAudioFromMemoryStreamWithLooping(pilot1Stream);
+                    isPilot1Playing = true;
                 }
                 catch (Exception ex)
                 {
@@ -2337,38 +2335,37 @@ namespace SelsaRa.Views
             }
             else if (sndPlayer == ResourceText.Resources2.Fq())
             {
-                string fileToPlay = ResolveSoundPath(Pilot2Resolved, gameCall.TargetDrivePath);
-                string originalFileToPlay = fileToPlay;
-                string extension = Path.GetExtension(originalFileToPlay).ToLower();
+                string fileToPlay = ResolveSoundPath(pilot2SoundPath, gameCall.TargetDrivePath);
+                string extension = Path.GetExtension(fileToPlay).ToLower();
 
-                Console.WriteLine(ResourceText.Resources2.FX() + originalFileToPlay);
+                Console.WriteLine(ResourceText.Resources2.FX() + fileToPlay);
 
                 // Unlike channel 1, a missing file here is only reported, and loading is still
                 // tried below. File.ReadAllBytes then throws for a missing path.
                 if (!File.Exists(fileToPlay))
                 {
-                    MessageBox.Show(ResourceText.Resources2.FU() + originalFileToPlay + ResourceText.Resources2.Fu(), ResourceText.Resources2.E(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ResourceText.Resources2.FU() + fileToPlay + ResourceText.Resources2.Fu(), ResourceText.Resources2.E(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    Console.WriteLine(ResourceText.Resources2.Fx() + originalFileToPlay);
+                    Console.WriteLine(ResourceText.Resources2.Fx() + fileToPlay);
                 }
 
                 if (extension == ResourceText.Resources2.o())
                 {
-                    PilotResoure2 = new MemoryStream(File.ReadAllBytes(originalFileToPlay));
+                    pilot2Stream = new MemoryStream(File.ReadAllBytes(fileToPlay));
                 }
                 else if (extension == ResourceText.Resources2.P())
                 {
-                    PilotResoure2 = new MemoryStream(converter.ReadXorDecoded(originalFileToPlay, (byte)0x94));
+                    pilot2Stream = new MemoryStream(converter.ReadXorDecoded(fileToPlay, 0x94));
                 }
                 else if (extension == ResourceText.Resources2.O() || extension == ResourceText.Resources2.p())
                 {
-                    PilotResoure2 = new MemoryStream(converter.ReadNibbleSwapped(originalFileToPlay));
+                    pilot2Stream = new MemoryStream(converter.ReadNibbleSwapped(fileToPlay));
                 }
                 else if (extension == ResourceText.Resources2.Q())
                 {
-                    PilotResoure2 = new MemoryStream(converter.ReadXorDecoded(originalFileToPlay, (byte)0x37));
+                    pilot2Stream = new MemoryStream(converter.ReadXorDecoded(fileToPlay, 0x37));
                 }
                 else
                 {
@@ -2381,15 +2378,15 @@ namespace SelsaRa.Views
                 }
                 try
                 {
-                    if (isUnloopedPlaying)
+                    if (isPilot2Playing)
                     {
                         Console.WriteLine(ResourceText.Resources2.Fy());
                         pilotAudioPlayer2.StopAudio();
                     }
 
                     Console.WriteLine(ResourceText.Resources2.FZ());
-                    pilotAudioPlayer2.PlayAudioFromMemoryStreamWithLooping(PilotResoure2);
-                    isUnloopedPlaying = true;
+                    pilotAudioPlayer2.PlayAudioFromMemoryStreamWithLooping(pilot2Stream);
+                    isPilot2Playing = true;
                     // For channel 2 this flag is set only after playback started without an
                     // exception.
                     isProcessing = true;
@@ -2486,7 +2483,7 @@ namespace SelsaRa.Views
                 try
                 {
                     pilotAudioPlayer1.StopAudio();
-                    isLoopedPlaying = false;
+                    isPilot1Playing = false;
                 }
                 catch (Exception ex)
                 {
@@ -2498,7 +2495,7 @@ namespace SelsaRa.Views
                 try
                 {
                     pilotAudioPlayer2.StopAudio();
-                    isUnloopedPlaying = false;
+                    isPilot2Playing = false;
                 }
                 catch (Exception ex)
                 {
@@ -2554,8 +2551,8 @@ namespace SelsaRa.Views
 
         public async Task ProcessCommandsAsync(ListBox commandListBox)
         {
-            comPlaybackStartTime = DateTime.Now;
-            InitComTimer();
+            scriptStartTime = DateTime.Now;
+            InitScriptTimer();
             pilotPlaybackTimer.Start();
             _cts = new CancellationTokenSource();
 
@@ -2568,8 +2565,7 @@ namespace SelsaRa.Views
 
             // Each loop frame holds the index of the first repeated line, the current pass
             // (counting from 1), the total number of passes, and the index of the repeat line that
-            // closes the block. The first tuple name reads loopStart, but the value pushed there
-            // is the start of the block.
+            // closes the block.
             Stack<(int loopStart, int currentIteration, int totalIterations, int loopEnd)> loopStack = new Stack<(int, int, int, int)>();
             int i = 0;
 
@@ -2590,25 +2586,23 @@ namespace SelsaRa.Views
                 // moves on to the next line. A bad line is skipped instead of ending playback.
                 try
                 {
-                    ScriptCommand commandName = ScriptCommand.Parse(commandText);
+                    ScriptCommand command = ScriptCommand.Parse(commandText);
 
                     // A repeat line is never passed to ExecuteCommandAsync. It only rewinds the
                     // index, so the lines above it run first and are then repeated.
-                    if (commandName.Command.ToUpper() == ResourceText.Resources2.fG())
+                    if (command.Command.ToUpper() == ResourceText.Resources2.fG())
                     {
                         // A count that is not a number, or is zero or less, leaves the line as a
                         // no-op, and so does an empty block (a repeat line first in the script or
                         // right after another one). Execution then simply falls through to the
                         // next line.
-                        if (int.TryParse(commandName.Identifier, out int loopIterations) && loopIterations > 0 && FindCommandBoundary(lines, i) < i)
+                        if (int.TryParse(command.Identifier, out int loopIterations) && loopIterations > 0 && FindCommandBoundary(lines, i) < i)
                         {
-                            // Despite its name, this holds the first line of the repeated block:
-                            // the line after the previous repeat line, or 0 if there is none.
-                            int loopEndIndex = FindCommandBoundary(lines, i); // Find where the repeated block starts
-                            loopStack.Push((loopEndIndex, 1, loopIterations, i)); // Track loop end
+                            int blockStart = FindCommandBoundary(lines, i); // Find where the repeated block starts
+                            loopStack.Push((blockStart, 1, loopIterations, i)); // Track loop end
                             // Set to one before the block start because the shared i++ at the
                             // bottom of the loop adds one back.
-                            i = loopEndIndex - 1; // Adjust index to process commands inside the loop
+                            i = blockStart - 1; // Adjust index to process commands inside the loop
                         }
                     }
                     else
@@ -2617,7 +2611,7 @@ namespace SelsaRa.Views
                         // line is not reached with its frame still open.
                         try
                         {
-                            await ExecuteCommandAsync(commandName);
+                            await ExecuteCommandAsync(command);
                         }
                         catch (Exception) { /* Do nothing */ }
 
@@ -2680,7 +2674,7 @@ namespace SelsaRa.Views
             // the script.
             if (commandName == ResourceText.Resources2.Dw())
             {
-                FlushResolvedSoundPath(command.Identifier, command.Value);
+                StoreSoundPath(command.Identifier, command.Value);
             }
             else if (commandName == ResourceText.Resources2.vn())
             {
@@ -2786,7 +2780,7 @@ namespace SelsaRa.Views
 
                 try
                 {
-                    // Parse the command text using your ScriptCommand parser
+                    // Parse the command text with the ScriptCommand parser
                     ScriptCommand command = ScriptCommand.Parse(commandText);
                     // The case-insensitive prefix test matches Parse, so Value already holds the
                     // number here. A value that does not parse as a double is skipped rather than
@@ -2824,10 +2818,10 @@ namespace SelsaRa.Views
         private void PilotsRunSequenceTimeButton_Click(object sender, EventArgs e)
         {
             // Create a TimeSpan from the calculated duration
-            TimeSpan WaitDurationCalculator = CalculateTotalWaitDuration(commandListBox);
+            TimeSpan totalWaitDuration = CalculateTotalWaitDuration(commandListBox);
 
             // Format the duration as HH:mm:ss
-            string formattedRunTime = string.Format(ResourceText.Resources2.EQ(), (int)WaitDurationCalculator.TotalHours, WaitDurationCalculator.Minutes, WaitDurationCalculator.Seconds);
+            string formattedRunTime = string.Format(ResourceText.Resources2.EQ(), (int)totalWaitDuration.TotalHours, totalWaitDuration.Minutes, totalWaitDuration.Seconds);
 
             // Update the label with the formatted time
             ProHuntTotalRunTimeLabelOutput.Text = formattedRunTime;
@@ -3641,7 +3635,7 @@ namespace SelsaRa.Views
             this.CenterUnitButton.Text = ResourceText.Resources2.gA();
             this.CenterUnitButton.TextAlign = ContentAlignment.MiddleLeft;
             this.CenterUnitButton.UseVisualStyleBackColor = false;
-            this.CenterUnitButton.Click += new EventHandler(this.Pilot1InsertButton5_Click);
+            this.CenterUnitButton.Click += new EventHandler(this.CenterUnitButton_Click);
             // 
             // Pilot2UnitButton
             // 
@@ -3654,7 +3648,7 @@ namespace SelsaRa.Views
             this.Pilot2UnitButton.Text = ResourceText.Resources2.gB();
             this.Pilot2UnitButton.TextAlign = ContentAlignment.MiddleLeft;
             this.Pilot2UnitButton.UseVisualStyleBackColor = false;
-            this.Pilot2UnitButton.Click += new EventHandler(this.Pilot2InsertButton3_Click);
+            this.Pilot2UnitButton.Click += new EventHandler(this.Pilot2UnitButton_Click);
             // 
             // Pilot3UnitButton
             // 
@@ -3667,7 +3661,7 @@ namespace SelsaRa.Views
             this.Pilot3UnitButton.Text = ResourceText.Resources2.gC();
             this.Pilot3UnitButton.TextAlign = ContentAlignment.MiddleLeft;
             this.Pilot3UnitButton.UseVisualStyleBackColor = false;
-            this.Pilot3UnitButton.Click += new EventHandler(this.Pilot3InsertButton3_Click);
+            this.Pilot3UnitButton.Click += new EventHandler(this.Pilot3UnitButton_Click);
             // 
             // Pilot1UnitButton
             // 
@@ -3680,7 +3674,7 @@ namespace SelsaRa.Views
             this.Pilot1UnitButton.Text = ResourceText.Resources2.gD();
             this.Pilot1UnitButton.TextAlign = ContentAlignment.MiddleLeft;
             this.Pilot1UnitButton.UseVisualStyleBackColor = false;
-            this.Pilot1UnitButton.Click += new EventHandler(this.Pilot1InsertButton3_Click);
+            this.Pilot1UnitButton.Click += new EventHandler(this.Pilot1UnitButton_Click);
             // 
             // UnitLabel
             // 
