@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MessageBox = System.Windows.Forms.MessageBox;
-using PATH = System.IO.Path;
 
 namespace SelsaRa.Views
 {
@@ -18,7 +17,7 @@ namespace SelsaRa.Views
     /// </summary>
     public class PlaylistEditor : Form
     {
-        private static readonly string msg = ResourceHelper.GetHashedString("Game");
+        private static readonly string rootNodeText = ResourceHelper.GetHashedString("Game");
         private string playlistPath;
         private GameCall gameCall;
         private bool unsavedChanges = false;
@@ -42,7 +41,7 @@ namespace SelsaRa.Views
         /// <summary>
         /// File name of the playlist, combined with the target drive path in CheckPlaylistFile.
         /// </summary>
-        private readonly string CheckFile = ResourceHelper.GetHashedString("Playlist");
+        private readonly string PlaylistFileName = ResourceHelper.GetHashedString("Playlist");
         List<TreeNode> checkedLeafNodes = new List<TreeNode>();
         private List<string> MissingPlaylistFiles = new List<string>();
         /// <summary>
@@ -113,7 +112,7 @@ namespace SelsaRa.Views
             // Check if the playlist file exists
             CheckPlaylistFile();
             // Runs after the playlist is loaded so the folder count reflects the file's contents.
-            UpdateCheckItems();
+            UpdateFolderCount();
 
             // Missing entries are written to a temporary text file and opened in the shell rather
             // than shown in a dialog, so a long list stays readable.
@@ -138,7 +137,7 @@ namespace SelsaRa.Views
                 if (TwoButtonPrompt.Show(ResourceHelper.GetHashedString("UnsavedChangesTitle"), ResourceHelper.GetHashedString("UnsavedChangesMsg"),ResourceHelper.GetHashedString("YesNo")) == DialogResult.Yes)
                 {
                     gameCall.SetSoundListChanged();
-                    UpdateButtonsOnTab();
+                    SavePlaylist();
                 }
             }
         }
@@ -199,9 +198,9 @@ namespace SelsaRa.Views
         /// </summary>
         private string SaveToTxtFile(string content)
         {
-            string tempPath = PATH.GetTempPath();
+            string tempPath = Path.GetTempPath();
             string fileName =ResourceHelper.GetHashedString("UnexpectedItems") + Guid.NewGuid().ToString() +ResourceHelper.GetHashedString("txt");
-            string filePath = PATH.Combine(tempPath, fileName);
+            string filePath = Path.Combine(tempPath, fileName);
 
             File.WriteAllText(filePath, content);
             return filePath;
@@ -228,7 +227,7 @@ namespace SelsaRa.Views
         /// </summary>
         private void CheckPlaylistFile()
         {
-            playlistPath = PATH.Combine(gameCall.TargetDrivePath, CheckFile);
+            playlistPath = Path.Combine(gameCall.TargetDrivePath, PlaylistFileName);
 
             if (File.Exists(playlistPath))
             {
@@ -250,13 +249,13 @@ namespace SelsaRa.Views
         /// Discards the current playlist and rebuilds it as a full copy of the left tree under a
         /// fresh root, marking it unsaved.
         /// </summary>
-        public void PopulateFileSystemTree()
+        public void CopyFileSystemTreeToPlaylist()
         {
             // 1) Clear existing nodes
             treeViewPlaylist.Nodes.Clear();
 
             // 2) Create top-level "Game" node
-            TreeNode gameNode = new TreeNode(msg);
+            TreeNode gameNode = new TreeNode(rootNodeText);
             gameNode.Tag=ResourceHelper.GetHashedString("RootTag");
             treeViewPlaylist.Nodes.Add(gameNode);
 
@@ -271,7 +270,7 @@ namespace SelsaRa.Views
 
             // 5) Mark as unsaved because the user is populating a new structure
             unsavedChanges = true;
-            UpdateCheckItems();
+            UpdateFolderCount();
             UpdateMoveButtonStates();
         }
 
@@ -407,7 +406,7 @@ namespace SelsaRa.Views
                 treeViewPlaylist.Nodes.Clear();
 
                 // Add the root node "Game"
-                TreeNode rootNode = new TreeNode(msg);
+                TreeNode rootNode = new TreeNode(rootNodeText);
                 rootNode.Tag=ResourceHelper.GetHashedString("RootTag");
                 treeViewPlaylist.Nodes.Add(rootNode);
 
@@ -554,7 +553,7 @@ namespace SelsaRa.Views
                 // With no file, the playlist is just the root node, which is selected so new
                 // folders go under it.
                 treeViewPlaylist.Nodes.Clear();
-                TreeNode rootNode = new TreeNode(msg);
+                TreeNode rootNode = new TreeNode(rootNodeText);
                 rootNode.Tag=ResourceHelper.GetHashedString("RootTag");
                 treeViewPlaylist.Nodes.Add(rootNode);
                 treeViewPlaylist.SelectedNode = rootNode;
@@ -573,25 +572,25 @@ namespace SelsaRa.Views
             if (selectedNode == null) return;
 
             // If it's a top‐level node, selectedNode.Parent is null: grab the "master" Nodes from TreeView
-            TreeNodeCollection equalsForSwap;
+            TreeNodeCollection siblings;
             if (selectedNode.Parent == null)
             {
-                equalsForSwap = treeViewPlaylist.Nodes;
+                siblings = treeViewPlaylist.Nodes;
             }
             else
             {
-                // otherwise, equalsForSwap is the parent's child collection
-                equalsForSwap = selectedNode.Parent.Nodes;
+                // otherwise, siblings is the parent's child collection
+                siblings = selectedNode.Parent.Nodes;
             }
 
-            int index = equalsForSwap.IndexOf(selectedNode);
+            int index = siblings.IndexOf(selectedNode);
             if (index > 0) // Can move up only if not the first item
             {
                 // Use RemoveAt(...) => Insert(...) to reorder
-                equalsForSwap.RemoveAt(index);
+                siblings.RemoveAt(index);
                 // After RemoveAt, index - 1 is still the slot of the previous sibling, so Insert
                 // places the node just before it.
-                equalsForSwap.Insert(index - 1, selectedNode);
+                siblings.Insert(index - 1, selectedNode);
 
                 // Keep it selected
                 treeViewPlaylist.SelectedNode = selectedNode;
@@ -609,25 +608,25 @@ namespace SelsaRa.Views
             if (selectedNode == null) return;
 
             // If it's a top‐level node, selectedNode.Parent is null: grab the "master" Nodes from TreeView
-            TreeNodeCollection equalsForSwap;
+            TreeNodeCollection siblings;
             if (selectedNode.Parent == null)
             {
-                equalsForSwap = treeViewPlaylist.Nodes;
+                siblings = treeViewPlaylist.Nodes;
             }
             else
             {
-                // otherwise, equalsForSwap is the parent's child collection
-                equalsForSwap = selectedNode.Parent.Nodes;
+                // otherwise, siblings is the parent's child collection
+                siblings = selectedNode.Parent.Nodes;
             }
 
-            int index = equalsForSwap.IndexOf(selectedNode);
-            if (index < equalsForSwap.Count - 1) // Can move down only if not the last item
+            int index = siblings.IndexOf(selectedNode);
+            if (index < siblings.Count - 1) // Can move down only if not the last item
             {
                 // Use RemoveAt(...) => Insert(...) to reorder
-                equalsForSwap.RemoveAt(index);
+                siblings.RemoveAt(index);
                 // After removal the list is one shorter, so index + 1 lands just after the former
                 // next sibling.
-                equalsForSwap.Insert(index + 1, selectedNode);
+                siblings.Insert(index + 1, selectedNode);
 
                 // Keep it selected
                 treeViewPlaylist.SelectedNode = selectedNode;
@@ -715,13 +714,13 @@ namespace SelsaRa.Views
             treeViewPlaylist.SelectedNode = newNode;
             unsavedChanges = true;
             // Refreshes the folder count, because a folder was added.
-            UpdateCheckItems();
+            UpdateFolderCount();
             UpdateMoveButtonStates();
         }
 
         // Helper method to provide folder count label:
         // Only items that are folders (i.e. node.Tag as string == "NODE") are counted.
-        public void UpdateCheckItems()
+        public void UpdateFolderCount()
         {
             lblItems.Text = ResourceHelper.GetHashedString("CheckItems") + CountFolders(treeViewPlaylist.Nodes).ToString();
         }
@@ -750,7 +749,7 @@ namespace SelsaRa.Views
             // used.
             if (sanitized != folderName)
             {
-                DialogResult result = (DialogResult) MessageBox.Show(ResourceHelper.GetHashedString("UpdatedFolderNameStart") + sanitized + ResourceHelper.GetHashedString("UpdatedFolderNameEnd"), ResourceHelper.GetHashedString("Alert"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                DialogResult result = MessageBox.Show(ResourceHelper.GetHashedString("UpdatedFolderNameStart") + sanitized + ResourceHelper.GetHashedString("UpdatedFolderNameEnd"), ResourceHelper.GetHashedString("Alert"), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                 if (result == DialogResult.No || result == DialogResult.Cancel)
                 {
@@ -800,7 +799,7 @@ namespace SelsaRa.Views
         /// A checked node qualifies if it is a leaf, or if all its children qualify. An unchecked
         /// node qualifies if any descendant does.
         /// </summary>
-        private bool tvFile_IsCheckRed(TreeNode node)
+        private bool tvFile_IsChecked(TreeNode node)
         {
             if (node.Checked)
             {
@@ -810,7 +809,7 @@ namespace SelsaRa.Views
                 }
 
                 // node has children => all children must qualify
-                if (!node.Nodes.Cast<TreeNode>().All(tvFile_IsCheckRed))
+                if (!node.Nodes.Cast<TreeNode>().All(tvFile_IsChecked))
                 {
                     return false;
                 }
@@ -818,7 +817,7 @@ namespace SelsaRa.Views
             }
             else
             {
-                return node.Nodes.Cast<TreeNode>().Any(tvFile_IsCheckRed);
+                return node.Nodes.Cast<TreeNode>().Any(tvFile_IsChecked);
             }
         }
         /// <summary>
@@ -1007,7 +1006,7 @@ namespace SelsaRa.Views
         {
             if (TwoButtonPrompt.Show(ResourceHelper.GetHashedString("TransferQuestion"), ResourceHelper.GetHashedString("DeleteAll"), ResourceHelper.GetHashedString("YesNoTransfer")) == DialogResult.Yes)
             {
-                PopulateFileSystemTree();
+                CopyFileSystemTreeToPlaylist();
             }
         }
 
@@ -1038,10 +1037,10 @@ namespace SelsaRa.Views
         /// <summary>
         /// Saves the playlist to the drive.
         /// </summary>
-        private void BtnReload_Click(object sender, EventArgs e)
+        private void BtnSave_Click(object sender, EventArgs e)
         {
             gameCall.SetSoundListChanged();
-            UpdateButtonsOnTab();
+            SavePlaylist();
             
         }
 
@@ -1053,12 +1052,12 @@ namespace SelsaRa.Views
             treeViewPlaylist.Nodes.Clear();
 
             // Expected directory name
-            TreeNode gameNode = new TreeNode(msg);
+            TreeNode gameNode = new TreeNode(rootNodeText);
             gameNode.Tag=ResourceHelper.GetHashedString("RootTag");
             treeViewPlaylist.Nodes.Add(gameNode);
             treeViewPlaylist.SelectedNode = gameNode;
             unsavedChanges = true;
-            UpdateCheckItems();
+            UpdateFolderCount();
         }
 
         /// <summary>
@@ -1066,7 +1065,7 @@ namespace SelsaRa.Views
         /// matches the loader, which recreates the root. An existing file is deleted before it is
         /// rewritten.
         /// </summary>
-        private void UpdateButtonsOnTab()
+        private void SavePlaylist()
         {
             if (File.Exists(playlistPath)) // Check if the file exists
             {
@@ -1130,15 +1129,15 @@ namespace SelsaRa.Views
         /// <summary>
         /// Returns true if at least one node in treeViewFileSystem is Checked and has no child nodes.
         /// </summary>
-        private bool AreAnyCheckedUnchangedFileNodes()
+        private bool AnyCheckedFileNodes()
         {
-            return CheckTreeNodesForUncheckedFiles(treeViewFileSystem.Nodes);
+            return HasCheckedFileNode(treeViewFileSystem.Nodes);
         }
 
         /// <summary>
         /// Recursively checks a TreeNodeCollection for any Checked node that has no child nodes.
         /// </summary>
-        private bool CheckTreeNodesForUncheckedFiles(TreeNodeCollection nodes)
+        private bool HasCheckedFileNode(TreeNodeCollection nodes)
         {
             foreach (TreeNode node in nodes)
             {
@@ -1149,7 +1148,7 @@ namespace SelsaRa.Views
                 }
 
                 // Recurse into children
-                if (CheckTreeNodesForUncheckedFiles(node.Nodes))
+                if (HasCheckedFileNode(node.Nodes))
                 {
                     return true;
                 }
@@ -1162,7 +1161,7 @@ namespace SelsaRa.Views
         #region "Element Events"
         private void BtnRename_Click(object sender, EventArgs e)
         {
-            RenameSelectedNode();
+            RemoveSelectedNode();
         }
 
         /// <summary>
@@ -1171,7 +1170,7 @@ namespace SelsaRa.Views
         /// </summary>
         private void BtnRemoveNode_Click(object sender, EventArgs e)
         {
-            RenameSelectedNode();
+            RemoveSelectedNode();
         }
 
         #endregion
@@ -1180,7 +1179,7 @@ namespace SelsaRa.Views
         /// Removes the selected entry after a Yes/No prompt. The root cannot be removed, and
         /// removing a folder also removes its contents.
         /// </summary>
-        private void RenameSelectedNode()
+        private void RemoveSelectedNode()
         {
             TreeNode selectedNode = treeViewPlaylist.SelectedNode;
 
@@ -1231,7 +1230,7 @@ namespace SelsaRa.Views
                         treeViewPlaylist.SelectedNode = treeViewPlaylist.Nodes[0];
                 }
                 unsavedChanges = true;
-                UpdateCheckItems();
+                UpdateFolderCount();
             }
         }
         /// <summary>
@@ -1244,7 +1243,7 @@ namespace SelsaRa.Views
             {
                 return string.Empty;
             }
-            char[] invalidChars = PATH.GetInvalidFileNameChars();
+            char[] invalidChars = Path.GetInvalidFileNameChars();
             char[] extraIllegalChars = new char[] { '~', '#', '%', '&', '{', '}', '$', '!', '\'', '@', '`', '=' };
 
             // Combines the platform's invalid file-name characters with the extra set above. Any
@@ -1257,13 +1256,13 @@ namespace SelsaRa.Views
 
             string[] reservedNames = new string[] { ResourceHelper.GetHashedString("CON"), ResourceHelper.GetHashedString("PRN"), ResourceHelper.GetHashedString("AUX"), ResourceHelper.GetHashedString("NUL"), ResourceHelper.GetHashedString("COM1"), ResourceHelper.GetHashedString("COM2"), ResourceHelper.GetHashedString("COM3"), ResourceHelper.GetHashedString("COM4"), ResourceHelper.GetHashedString("COM5"), ResourceHelper.GetHashedString("COM6"), ResourceHelper.GetHashedString("COM7"), ResourceHelper.GetHashedString("COM8"), ResourceHelper.GetHashedString("COM9"), ResourceHelper.GetHashedString("LPT1"), ResourceHelper.GetHashedString("LPT2"), ResourceHelper.GetHashedString("LPT3"), ResourceHelper.GetHashedString("LPT4"), ResourceHelper.GetHashedString("LPT5"), ResourceHelper.GetHashedString("LPT6"), ResourceHelper.GetHashedString("LPT7"), ResourceHelper.GetHashedString("LPT8"), ResourceHelper.GetHashedString("LPT9") };
 
-            string nameWithoutExtension = PATH.GetFileNameWithoutExtension(sanitized);
+            string nameWithoutExtension = Path.GetFileNameWithoutExtension(sanitized);
 
             // Reserved device names are matched case-insensitively on the part before the
             // extension, and a prefix is added so the name stops matching.
             if (reservedNames.Contains(nameWithoutExtension.ToUpper()))
             {
-                string extension = PATH.GetExtension(sanitized);
+                string extension = Path.GetExtension(sanitized);
                 sanitized = ResourceHelper.GetHashedString("suffix") + nameWithoutExtension + extension;
             }
 
@@ -1278,7 +1277,7 @@ namespace SelsaRa.Views
             int maxLength = 255;
             if (sanitized.Length > maxLength)
             {
-                string extension = PATH.GetExtension(sanitized);
+                string extension = Path.GetExtension(sanitized);
                 // Truncates the stem and keeps the extension. For example, a 300-character name
                 // ending in ".mp3" keeps 251 characters plus ".mp3", giving 255.
                 sanitized = sanitized.Substring(0, maxLength - extension.Length) + extension;
@@ -1314,11 +1313,11 @@ namespace SelsaRa.Views
                 }
                 // Expected directory name
                 treeViewPlaylist.Nodes.Clear();
-                TreeNode gameNode = new TreeNode(msg);
+                TreeNode gameNode = new TreeNode(rootNodeText);
                 gameNode.Tag=ResourceHelper.GetHashedString("RootTag");
                 treeViewPlaylist.Nodes.Add(gameNode);
                 treeViewPlaylist.SelectedNode = gameNode;
-                UpdateCheckItems();
+                UpdateFolderCount();
             }
         }
 
@@ -1426,7 +1425,7 @@ namespace SelsaRa.Views
             this.btnCreateFolder.TabIndex = 7;
             this.btnCreateFolder.Text = ResourceHelper.GetHashedString("UnsavedChangesMsg");
             this.btnCreateFolder.UseVisualStyleBackColor = true;
-            this.btnCreateFolder.Click += new EventHandler(this.BtnReload_Click);
+            this.btnCreateFolder.Click += new EventHandler(this.BtnSave_Click);
             // 
             // btnCreatePlaylist
             // 
