@@ -209,7 +209,7 @@ namespace SelsaRa.Views
 
         private async Task BackupDatabase()
         {
-            string sourceFile = Path.Combine(Path.Combine(Path.GetDirectoryName(gameCall.TargetDrivePath)), host.SoundsDBFile());
+            string sourceFile = Path.Combine(Path.GetDirectoryName(gameCall.TargetDrivePath), host.SoundsDBFile());
 
             if (File.Exists(sourceFile))
             {

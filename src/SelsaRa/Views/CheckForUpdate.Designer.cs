@@ -68,7 +68,7 @@ namespace SelsaRa.Views
             this.check_for_update_button.TabIndex = 3;
             this.check_for_update_button.Text = "Check for updates";
             this.check_for_update_button.UseVisualStyleBackColor = false;
-            this.check_for_update_button.Click += new System.EventHandler(this.checkForUpdate);
+            this.check_for_update_button.Click += new System.EventHandler(this.CheckForUpdateButton_Click);
             // 
             // update_result_label
             // 

@@ -37,7 +37,7 @@ namespace SelsaRa.Views
         /// Runs on the UI thread. The button is disabled while a request is in flight, and every
         /// path after that point enables it again.
         /// </summary>
-        private async void checkForUpdate(object sender, EventArgs e)
+        private async void CheckForUpdateButton_Click(object sender, EventArgs e)
         {
             // This probe blocks the UI thread for up to 2000 ms before any HTTP call is made.
             if (!HasInternetAccess())
@@ -49,8 +49,8 @@ namespace SelsaRa.Views
             check_for_update_button.Enabled = false;
             update_result_label.Text = Language.CHECKING_FOR_UPDATE;
             
-            var get_version = await GetVersionFromApi(Globals.VERSION_API_ENDPOINT);
-            var extracted_version = ExtractVersionFromJson(get_version);
+            var versionJson = await GetVersionFromApi(Globals.VERSION_API_ENDPOINT);
+            var extracted_version = ExtractVersionFromJson(versionJson);
 
             // A null here means the request or the parse has already shown its own message box.
             // Only the button needs restoring.

@@ -9,7 +9,7 @@ namespace SelsaRa.Views
         private TextBox _inputTextBox;
         private Button _okButton;
         private Button _cancelButton;
-        private string _s_InputText;
+        private string _inputText;
 
         /// <summary>
         /// Only set when the dialog closes with OK, so it stays null after Cancel or after closing
@@ -17,8 +17,8 @@ namespace SelsaRa.Views
         /// </summary>
         public string InputText
         {
-            get => _s_InputText;
-            private set => _s_InputText = value;
+            get => _inputText;
+            private set => _inputText = value;
         }
         /// <summary>
         /// The dialog is built entirely in code and InitializeComponent is not called. Layout uses

@@ -66,7 +66,7 @@ namespace SelsaRa.Views
                 buttonPanel.Controls.Add(button3, 2, 0);
 
                 // Size each column to its button
-                for (int i = 0; i < 3; i++)
+                for (int i = 0; i < buttonPanel.ColumnCount; i++)
                 {
                     // Auto-sized columns let long labels widen their own button; without one style
                     // per column the panel would fall back to default sizing.

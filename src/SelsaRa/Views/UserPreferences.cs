@@ -31,7 +31,7 @@ namespace SelsaRa.Views
                 InitializeComponent();
                 // Must run after InitializeComponent creates the controls and before the handlers
                 // are attached, so loading saved values does not write them back.
-                InitializeUIComponents();
+                LoadSavedPreferences();
                 checkboxPrefixBackup.CheckedChanged += Checkbox_CheckedChanged;
                 checkBox_removeFilePrefix.CheckedChanged += Checkbox_CheckedChanged;
                 textBoxBackupPath.TextChanged += TextBox_TextChanged;
@@ -69,13 +69,13 @@ namespace SelsaRa.Views
                 }
             }
 
-            private void InitializeUIComponents()
+            private void LoadSavedPreferences()
             {
                 bool removePrefixesIsChecked = user_prefs.GetRemoveFilePrefixes();
-                SetCheckboxOrTextbox(checkBox_removeFilePrefix, removePrefixesIsChecked);
+                SetCheckbox(checkBox_removeFilePrefix, removePrefixesIsChecked);
 
                 bool prefixBackupIsChecked = user_prefs.GetPrefixBackupPath();
-                SetCheckboxOrTextbox(checkboxPrefixBackup, prefixBackupIsChecked);
+                SetCheckbox(checkboxPrefixBackup, prefixBackupIsChecked);
 
                 string savedBackupDirectory = user_prefs.GetBackupDir();
                 // Setting Text here happens before the TextChanged handler is attached, so the
@@ -83,12 +83,12 @@ namespace SelsaRa.Views
                 textBoxBackupPath.Text = savedBackupDirectory;
             }
 
-            private void SetCheckboxOrTextbox(CheckBox checkBox, bool value)
+            private void SetCheckbox(CheckBox checkBox, bool value)
             {
                 checkBox.Checked = value;
             }
 
-            private void BackubDirectoryButton_Click(object sender, EventArgs e)
+            private void BackupDirectoryButton_Click(object sender, EventArgs e)
             {
                 using (var folderBrowserDialog = new FolderBrowserDialog())
                 {
@@ -190,7 +190,7 @@ namespace SelsaRa.Views
                 this.button_backupPath.TabIndex = 6;
                 this.button_backupPath.Text = "Change";
                 this.button_backupPath.UseVisualStyleBackColor = false;
-                this.button_backupPath.Click += new System.EventHandler(this.BackubDirectoryButton_Click);
+                this.button_backupPath.Click += new System.EventHandler(this.BackupDirectoryButton_Click);
                 // 
                 // panel_box
                 // 
