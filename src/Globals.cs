@@ -1,6 +1,5 @@
 using Serilog;
 using System;
-using SelsaRa;
 namespace SelsaRa;
 
 public static class Globals
@@ -48,5 +47,5 @@ public static class Globals
 	public static System.Drawing.Color frmBackground = System.Drawing.ColorTranslator.FromHtml(GPP_STRINGS.GLOBALS_FRMBG_COLOR);
 	public static System.Drawing.Color frmBtnBackground = System.Drawing.ColorTranslator.FromHtml(GPP_STRINGS.GLOBALS_FRMBTNCOL);
 	public static System.Drawing.Color frmListBackground = System.Drawing.ColorTranslator.FromHtml(GPP_STRINGS.GLOBALS_FRMLISTBGCOL);
-	public static System.Drawing.Color frmAccentColr = System.Drawing.ColorTranslator.FromHtml(GPP_STRINGS.GLOBALS_FRMDATEBGCOL);
+	public static System.Drawing.Color frmAccentColor = System.Drawing.ColorTranslator.FromHtml(GPP_STRINGS.GLOBALS_FRMDATEBGCOL);
 }
