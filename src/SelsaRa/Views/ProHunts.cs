@@ -447,7 +447,7 @@ namespace SelsaRa.Views
         /// unsavedChanges is cleared only when the write succeeded; a cancelled save dialog or a
         /// failed write keeps it.
         /// </summary>
-        private void SaveToolStripSave_Click(object sender, EventArgs e)
+        private void SaveToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (currentFilePath != null)
             {
@@ -503,11 +503,11 @@ namespace SelsaRa.Views
         /// refreshed. Unsaved changes are offered for saving first; a failed or cancelled save opens
         /// nothing.
         /// </summary>
-        private void fileToolStripOpen_Click(object sender, EventArgs e)
+        private void OpenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (unsavedChanges && TwoButtonPrompt.Show(ResourceText.Resources2.dc(), ResourceText.Resources2.dD(), ResourceText.Resources2.dd()) == DialogResult.Yes)
             {
-                SaveToolStripSave_Click(sender, e);
+                SaveToolStripMenuItem_Click(sender, e);
                 if (unsavedChanges)
                 {
                     return;
@@ -711,7 +711,7 @@ namespace SelsaRa.Views
             }
         }
 
-        private void saveAsToolStripSave_Click(object sender, EventArgs e)
+        private void SaveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SaveAsScript();
         }
@@ -1208,7 +1208,7 @@ namespace SelsaRa.Views
             }
         }
 
-        private void OperationsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void OperationsButton_Click(object sender, EventArgs e)
         {
             using (Form operationsPopup = new Form())
             {
@@ -1247,12 +1247,12 @@ namespace SelsaRa.Views
             }
         }
 
-        private void WaitInterruptToolStripMenu_Click(object sender, EventArgs e)
+        private void WaitInterruptButton_Click(object sender, EventArgs e)
         {
             InsertAtCurrentSelection(ResourceText.Resources2.eS());
         }
 
-        private void EndSequenceToolStripMenu_Click(object sender, EventArgs e)
+        private void EndSequenceButton_Click(object sender, EventArgs e)
         {
             InsertAtCurrentSelection(ResourceText.Resources2.es());
         }
@@ -1261,7 +1261,7 @@ namespace SelsaRa.Views
         /// Clears the script, offering to save first when there are unsaved changes. If the write
         /// to an existing file fails before the clear, the lines stay in the list.
         /// </summary>
-        private void ClearAllToolStripSave_Click(object sender, EventArgs e)
+        private void ClearAllButton_Click(object sender, EventArgs e)
         {
             if (unsavedChanges)
             {
@@ -1421,37 +1421,37 @@ namespace SelsaRa.Views
             InsertAtCurrentSelection(string.Format(ResourceText.Resources2.eW(), pilotNumber, operation));
         }
 
-        private void InsertDrivesForPilot1ToolStripMenu_Click(object sender, EventArgs e)
+        private void Pilot1DrivesButton_Click(object sender, EventArgs e)
         {
             InsertDriveModeCommand(1);
         }
 
-        private void InsertDrivesForPilot2ToolStripMenu_Click(object sender, EventArgs e)
+        private void Pilot2DrivesButton_Click(object sender, EventArgs e)
         {
             InsertDriveModeCommand(2);
         }
 
-        private void InsertBegin1ToolStripMenu_Click(object sender, EventArgs e)
+        private void InsertBegin1Button_Click(object sender, EventArgs e)
         {
             ApplyDrives(1, ResourceText.Resources2.eu());
         }
 
-        private void InsertBegin2ToolStripMenu_Click(object sender, EventArgs e)
+        private void InsertBegin2Button_Click(object sender, EventArgs e)
         {
             ApplyDrives(2, ResourceText.Resources2.eu());
         }
 
-        private void InsertEnd1ToolStripMenu_Click(object sender, EventArgs e)
+        private void InsertEnd1Button_Click(object sender, EventArgs e)
         {
             ApplyDrives(1, ResourceText.Resources2.eV());
         }
 
-        private void InsertEnd2ToolStripMenu_Click(object sender, EventArgs e)
+        private void InsertEnd2Button_Click(object sender, EventArgs e)
         {
             ApplyDrives(2, ResourceText.Resources2.eV());
         }
 
-        private void ApplyDrivesToolStripMenu_Click(object sender, EventArgs e)
+        private void ApplyDrivesButton_Click(object sender, EventArgs e)
         {
             ApplyDrives();
         }
@@ -1938,7 +1938,7 @@ namespace SelsaRa.Views
             }
         }
 
-        private void ApplyDriversDefinitionToolStripMenu_Click(object sender, EventArgs e)
+        private void DefinitionButton_Click(object sender, EventArgs e)
         {
             InsertAtCurrentSelection(ResourceText.Resources2.FL());
         }
@@ -2827,12 +2827,12 @@ namespace SelsaRa.Views
             ProHuntTotalRunTimeLabelOutput.Text = formattedRunTime;
         }
 
-        private void Pilot1InsertDriveButton_Click(object sender, EventArgs e)
+        private void Pilot1DriveButton_Click(object sender, EventArgs e)
         {
             InsertDriveCommand(1);
         }
 
-        private void Pilot2InsertDriveButton_Click(object sender, EventArgs e)
+        private void Pilot2DriveButton_Click(object sender, EventArgs e)
         {
             InsertDriveCommand(2);
         }
@@ -2990,7 +2990,7 @@ namespace SelsaRa.Views
             this.openToolStripMenuItem.Name = ResourceText.Resources2.fK();
             this.openToolStripMenuItem.Size = new Size(170, 22);
             this.openToolStripMenuItem.Text = ResourceText.Resources2.fk();
-            this.openToolStripMenuItem.Click += new EventHandler(this.fileToolStripOpen_Click);
+            this.openToolStripMenuItem.Click += new EventHandler(this.OpenToolStripMenuItem_Click);
             // 
             // saveToolStripMenuItem
             // 
@@ -2999,7 +2999,7 @@ namespace SelsaRa.Views
             this.saveToolStripMenuItem.Name = ResourceText.Resources2.fL();
             this.saveToolStripMenuItem.Size = new Size(170, 22);
             this.saveToolStripMenuItem.Text = ResourceText.Resources2.fl();
-            this.saveToolStripMenuItem.Click += new EventHandler(this.SaveToolStripSave_Click);
+            this.saveToolStripMenuItem.Click += new EventHandler(this.SaveToolStripMenuItem_Click);
             // 
             // saveAsToolStripMenuItem
             // 
@@ -3008,7 +3008,7 @@ namespace SelsaRa.Views
             this.saveAsToolStripMenuItem.Name = ResourceText.Resources2.fM();
             this.saveAsToolStripMenuItem.Size = new Size(170, 22);
             this.saveAsToolStripMenuItem.Text = ResourceText.Resources2.fm();
-            this.saveAsToolStripMenuItem.Click += new EventHandler(this.saveAsToolStripSave_Click);
+            this.saveAsToolStripMenuItem.Click += new EventHandler(this.SaveAsToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -3324,7 +3324,7 @@ namespace SelsaRa.Views
             this.Pilot2DriveButton.Text = ResourceText.Resources2.GE();
             this.Pilot2DriveButton.TextAlign = ContentAlignment.MiddleLeft;
             this.Pilot2DriveButton.UseVisualStyleBackColor = false;
-            this.Pilot2DriveButton.Click += new EventHandler(this.Pilot2InsertDriveButton_Click);
+            this.Pilot2DriveButton.Click += new EventHandler(this.Pilot2DriveButton_Click);
             // 
             // Pilot1DriveButton
             // 
@@ -3337,7 +3337,7 @@ namespace SelsaRa.Views
             this.Pilot1DriveButton.Text = ResourceText.Resources2.GF();
             this.Pilot1DriveButton.TextAlign = ContentAlignment.MiddleLeft;
             this.Pilot1DriveButton.UseVisualStyleBackColor = false;
-            this.Pilot1DriveButton.Click += new EventHandler(this.Pilot1InsertDriveButton_Click);
+            this.Pilot1DriveButton.Click += new EventHandler(this.Pilot1DriveButton_Click);
             // 
             // ApplyDrivesButton
             // 
@@ -3350,7 +3350,7 @@ namespace SelsaRa.Views
             this.ApplyDrivesButton.Text = ResourceText.Resources2.GG();
             this.ApplyDrivesButton.TextAlign = ContentAlignment.MiddleLeft;
             this.ApplyDrivesButton.UseVisualStyleBackColor = false;
-            this.ApplyDrivesButton.Click += new EventHandler(this.ApplyDrivesToolStripMenu_Click);
+            this.ApplyDrivesButton.Click += new EventHandler(this.ApplyDrivesButton_Click);
             // 
             // InsertEnd2Button
             // 
@@ -3363,7 +3363,7 @@ namespace SelsaRa.Views
             this.InsertEnd2Button.Text = ResourceText.Resources2.GH();
             this.InsertEnd2Button.TextAlign = ContentAlignment.MiddleLeft;
             this.InsertEnd2Button.UseVisualStyleBackColor = false;
-            this.InsertEnd2Button.Click += new EventHandler(this.InsertEnd2ToolStripMenu_Click);
+            this.InsertEnd2Button.Click += new EventHandler(this.InsertEnd2Button_Click);
             // 
             // InsertEnd1Button
             // 
@@ -3376,7 +3376,7 @@ namespace SelsaRa.Views
             this.InsertEnd1Button.Text = ResourceText.Resources2.GI();
             this.InsertEnd1Button.TextAlign = ContentAlignment.MiddleLeft;
             this.InsertEnd1Button.UseVisualStyleBackColor = false;
-            this.InsertEnd1Button.Click += new EventHandler(this.InsertEnd1ToolStripMenu_Click);
+            this.InsertEnd1Button.Click += new EventHandler(this.InsertEnd1Button_Click);
             // 
             // DrivesLabel
             // 
@@ -3412,7 +3412,7 @@ namespace SelsaRa.Views
             this.InsertBegin2Button.Text = ResourceText.Resources2.GL();
             this.InsertBegin2Button.TextAlign = ContentAlignment.MiddleLeft;
             this.InsertBegin2Button.UseVisualStyleBackColor = false;
-            this.InsertBegin2Button.Click += new EventHandler(this.InsertBegin2ToolStripMenu_Click);
+            this.InsertBegin2Button.Click += new EventHandler(this.InsertBegin2Button_Click);
             // 
             // Pilot2DrivesButton
             // 
@@ -3425,7 +3425,7 @@ namespace SelsaRa.Views
             this.Pilot2DrivesButton.Text = ResourceText.Resources2.GM();
             this.Pilot2DrivesButton.TextAlign = ContentAlignment.MiddleLeft;
             this.Pilot2DrivesButton.UseVisualStyleBackColor = false;
-            this.Pilot2DrivesButton.Click += new EventHandler(this.InsertDrivesForPilot2ToolStripMenu_Click);
+            this.Pilot2DrivesButton.Click += new EventHandler(this.Pilot2DrivesButton_Click);
             // 
             // Pilot1DrivesButton
             // 
@@ -3438,7 +3438,7 @@ namespace SelsaRa.Views
             this.Pilot1DrivesButton.Text = ResourceText.Resources2.GN();
             this.Pilot1DrivesButton.TextAlign = ContentAlignment.MiddleLeft;
             this.Pilot1DrivesButton.UseVisualStyleBackColor = false;
-            this.Pilot1DrivesButton.Click += new EventHandler(this.InsertDrivesForPilot1ToolStripMenu_Click);
+            this.Pilot1DrivesButton.Click += new EventHandler(this.Pilot1DrivesButton_Click);
             // 
             // InsertBegin1Button
             // 
@@ -3451,7 +3451,7 @@ namespace SelsaRa.Views
             this.InsertBegin1Button.Text = ResourceText.Resources2.GO();
             this.InsertBegin1Button.TextAlign = ContentAlignment.MiddleLeft;
             this.InsertBegin1Button.UseVisualStyleBackColor = false;
-            this.InsertBegin1Button.Click += new EventHandler(this.InsertBegin1ToolStripMenu_Click);
+            this.InsertBegin1Button.Click += new EventHandler(this.InsertBegin1Button_Click);
             // 
             // WaitPanel
             // 
@@ -3526,7 +3526,7 @@ namespace SelsaRa.Views
             this.OperationsButton.Text = ResourceText.Resources2.Gt();
             this.OperationsButton.TextAlign = ContentAlignment.MiddleLeft;
             this.OperationsButton.UseVisualStyleBackColor = false;
-            this.OperationsButton.Click += new EventHandler(this.OperationsToolStripMenuItem_Click);
+            this.OperationsButton.Click += new EventHandler(this.OperationsButton_Click);
             // 
             // commandListBox
             // 
@@ -3571,7 +3571,7 @@ namespace SelsaRa.Views
             this.WaitInterruptButton.TabIndex = 20;
             this.WaitInterruptButton.Text = ResourceText.Resources2.FB();
             this.WaitInterruptButton.UseVisualStyleBackColor = false;
-            this.WaitInterruptButton.Click += new EventHandler(this.WaitInterruptToolStripMenu_Click);
+            this.WaitInterruptButton.Click += new EventHandler(this.WaitInterruptButton_Click);
             // 
             // EndSequenceButton
             // 
@@ -3583,7 +3583,7 @@ namespace SelsaRa.Views
             this.EndSequenceButton.TabIndex = 21;
             this.EndSequenceButton.Text = ResourceText.Resources2.Fb();
             this.EndSequenceButton.UseVisualStyleBackColor = false;
-            this.EndSequenceButton.Click += new EventHandler(this.EndSequenceToolStripMenu_Click);
+            this.EndSequenceButton.Click += new EventHandler(this.EndSequenceButton_Click);
             // 
             // SequencePanel
             // 
@@ -3608,7 +3608,7 @@ namespace SelsaRa.Views
             this.ClearAllButton.TabIndex = 23;
             this.ClearAllButton.Text = ResourceText.Resources2.EC();
             this.ClearAllButton.UseVisualStyleBackColor = false;
-            this.ClearAllButton.Click += new EventHandler(this.ClearAllToolStripSave_Click);
+            this.ClearAllButton.Click += new EventHandler(this.ClearAllButton_Click);
             // 
             // UnitPanel
             // 
@@ -3710,7 +3710,7 @@ namespace SelsaRa.Views
             this.DefinitionButton.Text = ResourceText.Resources2.gf();
             this.DefinitionButton.TextAlign = ContentAlignment.MiddleLeft;
             this.DefinitionButton.UseVisualStyleBackColor = false;
-            this.DefinitionButton.Click += new EventHandler(this.ApplyDriversDefinitionToolStripMenu_Click);
+            this.DefinitionButton.Click += new EventHandler(this.DefinitionButton_Click);
             // 
             // SequenceOptionsButton
             // 
